@@ -14,16 +14,6 @@ namespace Avatar
     public partial class FrmEdit : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// Doubles every single quote so a text value can sit inside a quoted SQL literal, e.g.
-        /// O'Neil becomes O''Neil. A null value turns into an empty string, because
-        /// Convert.ToString returns an empty string for null.
-        /// </summary>
-        private static string SqlText(object value)
-        {
-            return Convert.ToString(value).Replace("'", "''");
-        }
-
-        /// <summary>
         /// Builds one UPDATE statement for the tb_ReceiptMain row whose Id is ReceiptMain.Id. Only
         /// the name, ID card, phone, room, payee, pay type, remark and last-editor values pass
         /// through SqlText. Every other value is written as its plain ToString text inside quotes.

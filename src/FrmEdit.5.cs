@@ -14,35 +14,6 @@ namespace Avatar
     /// </summary>
     public partial class FrmEdit : DevExpress.XtraEditors.XtraForm
     {
-        private PanelControl pnlContainer;
-        private DevExpress.XtraBars.PopupMenu pmTemplate;
-        private DevExpress.XtraEditors.GridLookUpEdit cbbRoomNo;
-        private DevExpress.XtraEditors.TextEdit txtDeposit;
-        private DevExpress.XtraEditors.TextEdit txtHouseFee;
-        private DevExpress.XtraEditors.TextEdit txtNetFee;
-        private DevExpress.XtraEditors.TextEdit txtCleanFee;
-        private DevExpress.XtraEditors.TextEdit txtManageFee;
-        private DevExpress.XtraEditors.TextEdit txtElecLast;
-        private DevExpress.XtraEditors.TextEdit txtElecPrice;
-        private DevExpress.XtraEditors.TextEdit txtWaterLast;
-        private DevExpress.XtraEditors.TextEdit txtWaterPrice;
-        private DevExpress.XtraEditors.TextEdit txtThreeElecPrice;
-        private DevExpress.XtraEditors.TextEdit txtThreeElecLast;
-        private DevExpress.XtraEditors.TextEdit txtHotWaterPrice;
-        private DevExpress.XtraEditors.TextEdit txtHotWaterLast;
-        private DevExpress.XtraEditors.TextEdit txtParkingFee;
-        private DevExpress.XtraEditors.TextEdit txtTenantName;
-        private DevExpress.XtraEditors.TextEdit txtTenantIdcard;
-        private DevExpress.XtraEditors.TextEdit txtTenantPhone;
-        private DevExpress.XtraEditors.DateEdit deCheckIn;
-        private DevExpress.XtraEditors.TextEdit txtHeatingFee;
-        private DevExpress.XtraEditors.CheckEdit chkSiSheWuRu;
-        private DevExpress.XtraEditors.DateEdit deReceiptDate;
-        private DevExpress.XtraEditors.CheckEdit chkGetSystemTime;
-        private System.Windows.Forms.Timer tmrSystemTime;
-        private DevExpress.XtraEditors.TimeEdit tedeReceiptTime;
-        private IContainer components = null;
-
         /// <summary>初始化模板数据</summary>
         public void InitPopupTemplate()
         {

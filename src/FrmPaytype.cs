@@ -1,0 +1,20 @@
+using DevExpress.XtraEditors;
+
+namespace Avatar
+{
+    /// <summary>
+    /// 收款方式
+    /// </summary>
+    public class FrmPaytype : FrmTableEdit
+    {
+        public FrmPaytype()
+            : base("收款方式", "tb_Paytype", new[] { "Content" }, new[] { "收款方式" })
+        {
+        }
+
+        protected override void AfterSave()
+        {
+            InitEditorBox<CheckedComboBoxEdit>("cbbPaytype", edit => CBoxEditHelper.InitCheckedComboBoxEdit(edit, "tb_Paytype", "Content", false));
+        }
+    }
+}

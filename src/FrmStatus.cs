@@ -1,0 +1,19 @@
+namespace Avatar
+{
+    /// <summary>
+    /// 单据状态
+    /// </summary>
+    public class FrmStatus : FrmTableEdit
+    {
+        public FrmStatus()
+            : base("单据状态", "tb_Status", new[] { "Content" }, new[] { "单据状态" })
+        {
+        }
+
+        protected override void AfterSave()
+        {
+            if (Editor != null)
+                ReceiptHelper.InitStatus(Editor.cbbStatus, Editor.cbbStatus.Text);
+        }
+    }
+}

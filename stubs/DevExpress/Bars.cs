@@ -1,0 +1,306 @@
+// Stand-in for DevExpress, written for this project: XtraBars built on WinForms strips. The
+// BarManager gives its Form a MenuStrip from MainMenu and a StatusStrip from StatusBar; a
+// PopupMenu shows as a ContextMenuStrip. Items keep their strip items up to date.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.LookAndFeel;
+
+namespace DevExpress.XtraBars
+{
+    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+    public enum BarButtonStyle { Default, DropDown, Check, CheckDropDown }
+    public enum BarCanDockStyle { None = 0, Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
+    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
+    public enum BarItemLinkAlignment { Default, Left, Right }
+    public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
+
+    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
+    public class ItemClickEventArgs : EventArgs
+    {
+        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+        public BarItem Item { get; }
+        public BarItemLink Link { get; }
+    }
+
+    public class BarItemLink
+    {
+        internal BarItemLink(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
+        public BarItem Item { get; }
+        public bool BeginGroup { get; set; }
+    }
+    public class BarItemLinkCollection : List<BarItemLink>
+    {
+        public BarItemLink Add(BarItem item) { var l = new BarItemLink(item, false); base.Add(l); return l; }
+    }
+    public class LinkPersistInfo
+    {
+        public LinkPersistInfo(BarItem item) : this(item, false) { }
+        public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
+        public BarItem Item { get; }
+        public bool BeginGroup { get; }
+    }
+    /// <summary>The designer's way of adding links: AddRange puts them into ItemLinks.</summary>
+    public class LinksInfo
+    {
+        readonly BarItemLinkCollection links;
+        internal LinksInfo(BarItemLinkCollection l) { links = l; }
+        public void AddRange(LinkPersistInfo[] infos) { foreach (var i in infos) links.Add(new BarItemLink(i.Item, i.BeginGroup)); }
+    }
+
+    public class BarItemImageOptions { public Image Image { get; set; } public Image LargeImage { get; set; } }
+    public class BarItemAppearances
+    {
+        internal BarItemAppearances(Action changed) { Normal.Changed += (s, e) => changed(); }
+        public AppearanceObject Normal { get; } = new AppearanceObject();
+    }
+
+    /// <summary>A command; each strip item made for it follows Caption, Enabled, Visibility, colour.</summary>
+    public class BarItem : Component
+    {
+        readonly List<ToolStripItem> shown = new List<ToolStripItem>();
+        string caption = "";
+        bool enabled = true;
+        BarItemVisibility visibility;
+        public BarItem() { ItemAppearance = new BarItemAppearances(Update); }
+        public string Caption { get => caption; set { caption = value ?? ""; Update(); } }
+        public bool Enabled { get => enabled; set { enabled = value; Update(); } }
+        public BarItemVisibility Visibility { get => visibility; set { visibility = value; Update(); } }
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public object Tag { get; set; }
+        public string Hint { get; set; }
+        public string AccessibleName { get; set; }
+        public BarItemLinkAlignment Alignment { get; set; }
+        public BarItemPaintStyle PaintStyle { get; set; }
+        public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
+        public BarItemAppearances ItemAppearance { get; }
+        public SuperToolTip SuperTip { get; set; }
+        public BarManager Manager { get; set; }
+        public event ItemClickEventHandler ItemClick;
+        public void PerformClick() => OnClick(null);
+        protected virtual void OnClick(BarItemLink link) => ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
+
+        protected void Update()
+        {
+            shown.RemoveAll(t => t.IsDisposed);
+            foreach (var t in shown) UpdateItem(t);
+        }
+        protected virtual void UpdateItem(ToolStripItem t)
+        {
+            t.Text = caption;
+            t.Enabled = enabled;
+            t.Available = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
+            var a = ItemAppearance.Normal;
+            if (!a.ForeColor.IsEmpty) t.ForeColor = a.ForeColor;
+            if (a.Font != null) t.Font = a.Font;
+            t.ToolTipText = SuperTip?.ToString() ?? Hint;
+        }
+        /// <summary>Makes a strip item for this command (a menu entry, or a label in a status strip).</summary>
+        internal ToolStripItem CreateStripItem(bool status, BarItemLink link)
+        {
+            var t = status ? (ToolStripItem)new ToolStripStatusLabel { IsLink = this is BarButtonItem, LinkBehavior = LinkBehavior.HoverUnderline, LinkColor = SystemColors.ControlText }
+                           : CreateMenuItem();
+            t.Image = ImageOptions.Image;
+            t.Click += (s, e) => { if (!(t is ToolStripMenuItem m && m.HasDropDownItems && this is BarButtonItem)) OnClick(link); };
+            shown.Add(t);
+            UpdateItem(t);
+            return t;
+        }
+        protected virtual ToolStripMenuItem CreateMenuItem() => new ToolStripMenuItem();
+
+        internal static void Fill(ToolStripItemCollection into, IEnumerable<BarItemLink> links, bool status)
+        {
+            foreach (var l in links)
+            {
+                if (l.Item == null) continue;
+                if (l.BeginGroup && into.Count > 0) into.Add(status ? (ToolStripItem)new ToolStripStatusLabel("|") : new ToolStripSeparator());
+                into.Add(l.Item.CreateStripItem(status, l));
+            }
+        }
+    }
+
+    public class BarButtonItem : BarItem
+    {
+        public BarButtonStyle ButtonStyle { get; set; }
+        public PopupMenu DropDownControl { get; set; }
+        public bool ActAsDropDown { get; set; }
+        protected override ToolStripMenuItem CreateMenuItem()
+        {
+            var m = new ToolStripMenuItem();
+            if (ButtonStyle == BarButtonStyle.DropDown && DropDownControl != null)
+            {
+                DropDownControl.FillMenu(m.DropDownItems);
+                m.DropDownOpening += (s, e) => DropDownControl.FillMenu(m.DropDownItems);
+            }
+            return m;
+        }
+    }
+    public class BarStaticItem : BarItem { }
+
+    public class BarCheckItem : BarItem
+    {
+        bool isChecked;
+        public event ItemClickEventHandler CheckedChanged;
+        public bool Checked
+        {
+            get => isChecked;
+            set { if (isChecked == value) return; isChecked = value; Update(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); }
+        }
+        protected override void UpdateItem(ToolStripItem t) { base.UpdateItem(t); if (t is ToolStripMenuItem m) m.Checked = isChecked; }
+    }
+
+    /// <summary>Lists skin names; choosing one sets UserLookAndFeel.Default.SkinName.</summary>
+    public class SkinDropDownButtonItem : BarItem
+    {
+        public SkinDropDownButtonItem() { Caption = "皮肤"; }
+        protected override ToolStripMenuItem CreateMenuItem()
+        {
+            var m = new ToolStripMenuItem();
+            foreach (var name in UserLookAndFeel.Skins.Keys)
+            {
+                var s = new ToolStripMenuItem(name);
+                s.Click += (o, e) => UserLookAndFeel.Default.SkinName = name;
+                m.DropDownItems.Add(s);
+            }
+            m.DropDownOpening += (o, e) => { foreach (ToolStripMenuItem s in m.DropDownItems) s.Checked = s.Text == UserLookAndFeel.Default.SkinName; };
+            return m;
+        }
+    }
+
+    public class OptionsBar
+    {
+        public bool AllowQuickCustomization { get; set; } = true;
+        public bool DrawBorder { get; set; } = true;
+        public bool DrawDragBorder { get; set; } = true;
+        public bool MultiLine { get; set; }
+        public bool UseWholeRow { get; set; }
+    }
+
+    public class Bar
+    {
+        public Bar() { LinksPersistInfo = new LinksInfo(ItemLinks); }
+        public string BarName { get; set; }
+        public string Text { get; set; }
+        public BarCanDockStyle CanDockStyle { get; set; }
+        public int DockCol { get; set; }
+        public int DockRow { get; set; }
+        public BarDockStyle DockStyle { get; set; }
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public LinksInfo LinksPersistInfo { get; }
+        public OptionsBar OptionsBar { get; } = new OptionsBar();
+        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
+    }
+
+    public class BarItems : List<BarItem>
+    {
+        readonly BarManager owner;
+        internal BarItems(BarManager m) { owner = m; }
+        public new void Add(BarItem item) { if (item.Manager == null) item.Manager = owner; base.Add(item); }
+        public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
+    }
+
+    public class BarManager : Component, ISupportInitialize
+    {
+        MenuStrip menu;
+        StatusStrip status;
+        Control form;
+        public BarManager() { Items = new BarItems(this); }
+        public BarManager(IContainer container) : this() { container?.Add(this); }
+        public List<Bar> Bars { get; } = new List<Bar>();
+        public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
+        public BarItems Items { get; }
+        public Bar MainMenu { get; set; }
+        public Bar StatusBar { get; set; }
+        public int MaxItemId { get; set; }
+        public bool AllowCustomization { get; set; } = true;
+        public bool AllowQuickCustomization { get; set; } = true;
+        public bool AllowShowToolbarsPopup { get; set; } = true;
+        public Control Form
+        {
+            get => form;
+            set { form = value; if (form != null) form.HandleCreated += (s, e) => Build(); }
+        }
+        public void BeginInit() { }
+        public void EndInit() => Build();
+
+        /// <summary>Puts the menu strip and the status strip on the form (once).</summary>
+        void Build()
+        {
+            if (form == null) return;
+            if (MainMenu != null && menu == null)
+            {
+                menu = new MenuStrip { Dock = DockStyle.Top, Name = "barMainMenu" };
+                BarItem.Fill(menu.Items, MainMenu.ItemLinks, false);
+                form.Controls.Add(menu);
+                if (form is Form f) f.MainMenuStrip = menu;
+            }
+            if (StatusBar != null && status == null)
+            {
+                status = new StatusStrip { Dock = DockStyle.Bottom, Name = "barStatus", SizingGrip = false };
+                BarItem.Fill(status.Items, StatusBar.ItemLinks, true);
+                form.Controls.Add(status);
+            }
+            // The MDI client (if any) fills what the strips leave.
+            foreach (Control c in form.Controls) if (c is MdiClient) c.BringToFront();
+        }
+    }
+
+    /// <summary>The designer's dock areas; the strips take their place, so they stay hidden.</summary>
+    public class BarDockControl : Control
+    {
+        public BarDockControl() { Visible = false; }
+        public BarManager Manager { get; set; }
+        protected override void SetVisibleCore(bool value) => base.SetVisibleCore(false);
+    }
+
+    public class PopupMenu : Component, ISupportInitialize
+    {
+        ContextMenuStrip strip;
+        public PopupMenu() { LinksPersistInfo = new LinksInfo(ItemLinks); }
+        public PopupMenu(IContainer container) : this() { container?.Add(this); }
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public LinksInfo LinksPersistInfo { get; }
+        public BarManager Manager { get; set; }
+        public string Name { get; set; }
+        public string MenuCaption { get; set; }
+        public bool ShowCaption { get; set; }
+        public int MinWidth { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        /// <summary>Adds a link to the item; the item also joins the Manager's Items.</summary>
+        public BarItemLink AddItem(BarItem item)
+        {
+            if (Manager != null && !Manager.Items.Contains(item)) Manager.Items.Add(item);
+            return ItemLinks.Add(item);
+        }
+
+        internal void FillMenu(ToolStripItemCollection into)
+        {
+            foreach (var old in into.Cast<ToolStripItem>().ToList()) old.Dispose();
+            into.Clear();
+            if (ShowCaption && !string.IsNullOrEmpty(MenuCaption))
+            {
+                into.Add(new ToolStripMenuItem(MenuCaption) { Enabled = false, Font = new Font(SystemFonts.MenuFont, FontStyle.Bold) });
+                into.Add(new ToolStripSeparator());
+            }
+            BarItem.Fill(into, ItemLinks, false);
+        }
+
+        public void ShowPopup(Point screenPoint)
+        {
+            HidePopup();
+            strip = new ContextMenuStrip();
+            FillMenu(strip.Items);
+            if (MinWidth > 0) strip.MinimumSize = new Size(MinWidth, 0);
+            strip.Show(screenPoint);
+        }
+        public void HidePopup() { if (strip != null && !strip.IsDisposed) strip.Close(); }
+        public bool Visible => strip != null && !strip.IsDisposed && strip.Visible;
+    }
+}

@@ -1,0 +1,139 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Avatar;
+using Xunit;
+
+namespace Avatar.Tests
+{
+    public class SystemTests
+    {
+        private static void Invoke(object target, string method)
+        {
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { null, null });
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static FrmMain OpenMain()
+        {
+            FrmMain main = new FrmMain();
+            using (new ModalCloser())
+            {
+                main.Show();
+                TestEnv.Pump(() => Application.OpenForms.OfType<FrmEdit>().Any());
+            }
+            return main;
+        }
+
+        private static string Password()
+        {
+            return DBHelper.GetDataTable(new StringBuilder("select Password from tb_User where Username = 'admin'")).Rows[0][0].ToString();
+        }
+
+        private static ModalCloser ChangePassword(string oldPassword, string newPassword, string confirm)
+        {
+            FrmEditPassword frm = new FrmEditPassword();
+            frm.Show();
+            Find<Control>(frm, "txtOldPassword").Text = oldPassword;
+            Find<Control>(frm, "txtNewPassword").Text = newPassword;
+            Find<Control>(frm, "txtConfirmPassword").Text = confirm;
+            using (ModalCloser m = new ModalCloser())
+            {
+                Find<Button>(frm, "btnSave").PerformClick();
+                return m;
+            }
+        }
+
+        [Fact]
+        public void OnlyAdministratorsOpenUserManagement()
+        {
+            TestEnv.Fresh();
+            CurrentUser.Power = "普通用户";
+            FrmMain main = OpenMain();
+            using (ModalCloser m = new ModalCloser())
+            {
+                Invoke(main, "barBtnUser_ItemClick");
+                Assert.Contains("只有管理员才能使用该功能", m.All);
+            }
+            Assert.Null(Application.OpenForms.OfType<FrmUser>().FirstOrDefault());
+
+            CurrentUser.Power = "管理员";
+            Invoke(main, "barBtnUser_ItemClick");
+            Assert.NotNull(Application.OpenForms.OfType<FrmUser>().FirstOrDefault());
+        }
+
+        [Fact]
+        public void ChangePasswordSavesTheNewOne()
+        {
+            TestEnv.Fresh();
+            Assert.Contains("修改成功", ChangePassword("admin", "new-pw", "new-pw").All);
+            using (new ModalCloser())
+            using (FrmLogin login = new FrmLogin())
+            {
+                login.Show();
+                Find<Control>(login, "txtUsername").Text = "admin";
+                Find<Control>(login, "txtPassword").Text = "new-pw";
+                Find<Button>(login, "btnLogin").PerformClick();
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void ChangePasswordRefusesWrongOldEmptyOrMismatchedNew()
+        {
+            TestEnv.Fresh();
+            Assert.Contains("原密码错误", ChangePassword("wrong", "x", "x").All);
+            Assert.Contains("原密码错误", ChangePassword("' or '1'='1", "x", "x").All);
+            Assert.Contains("新密码不能为空", ChangePassword("admin", "", "").All);
+            Assert.Contains("两次输入的新密码不一致", ChangePassword("admin", "x", "y").All);
+            Assert.Equal("admin", Password());
+        }
+
+        [Fact]
+        public void RegistrationRefusesAWrongCodeAndSavesNothing()
+        {
+            TestEnv.Fresh();
+            FrmRegMachine frm = new FrmRegMachine();
+            frm.Show();
+            TestEnv.Pump();
+            Assert.Matches("^[0-9A-F]{4}(-[0-9A-F]{4}){3}$", Find<Control>(frm, "txtMachineCode").Text);
+            Assert.Equal(AHelper.TRIAL, Find<Control>(frm, "lblTrial").Text);
+            foreach (string code in new[] { "", "not base64!", Convert.ToBase64String(new byte[128]), Find<Control>(frm, "txtMachineCode").Text })
+            {
+                Find<Control>(frm, "txtRegCode").Text = code;
+                using (ModalCloser m = new ModalCloser())
+                {
+                    Find<Button>(frm, "btnReg").PerformClick();
+                    Assert.Contains("注册码错误", m.Seen.Single());
+                }
+            }
+            Assert.False(ALLHelper.IsLoveDollars);
+            Assert.False(File.Exists(IniHelper.INI_FILE) && File.ReadAllText(IniHelper.INI_FILE).Contains("[Reg]"));
+
+            IniHelper.WriteString("Reg", "Code", Convert.ToBase64String(new byte[128]));
+            Assert.False(RegMachineHelper.CheckRegResult());
+        }
+
+        [Fact]
+        public void BackupFolderIsCreatedAndHandedToTheOpener()
+        {
+            TestEnv.Fresh();
+            string stubs = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(SystemTests).Assembly.Location), "../../../../../stubs"));
+            string log = Path.Combine(TestEnv.Dir, "xdg-open.log");
+            Environment.SetEnvironmentVariable("XDG_OPEN_LOG", log);
+            Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            Invoke(new FrmMain(), "barBtnBackupPath_ItemClick");
+            TestEnv.Pump(() => File.Exists(log));
+            Assert.True(Directory.Exists(AHelper.BACKUP_PATH));
+            Assert.Equal(new[] { AHelper.BACKUP_PATH }, File.ReadAllLines(log));
+        }
+    }
+}
