@@ -25,7 +25,6 @@ namespace Avatar
         {
             TextEdit edit = sender as TextEdit;
             if (char.IsControl(e.KeyChar)) return;
-            // 输入后剩下的文字（选中的部分会被替换）
             string rest = edit.Text.Remove(edit.SelectionStart, edit.SelectionLength);
             bool atStart = edit.SelectionStart == 0;
             if (atStart && rest.StartsWith("-"))

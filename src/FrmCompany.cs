@@ -27,7 +27,7 @@ namespace Avatar
 
         private void InitializeComponent()
         {
-            lblTitle = new LabelControl { Text = "公司抬头:", Location = new Point(20, 24) };
+            lblTitle = new LabelControl { Text = "公司抬头:", AutoSize = true, Location = new Point(20, 24) };
             txtTitle = new TextEdit { Name = "txtTitle", Location = new Point(100, 20), Size = new Size(360, 24) };
             btnSave = new SimpleButton { Name = "btnSave", Text = "保存", Location = new Point(100, 60), Size = new Size(80, 28) };
             btnSave.Click += new EventHandler(btnSave_Click);

@@ -33,16 +33,16 @@ namespace Avatar
 
         private void InitializeComponent()
         {
-            lblPrefix = new LabelControl { Text = "编号前缀:", Location = new Point(20, 24) };
-            lblDatePart = new LabelControl { Text = "日期部分:", Location = new Point(20, 64) };
-            lblDigits = new LabelControl { Text = "流水号位数:", Location = new Point(20, 104) };
-            lblNextCaption = new LabelControl { Text = "下一个编号:", Location = new Point(20, 144) };
+            lblPrefix = new LabelControl { Text = "编号前缀:", AutoSize = true, Location = new Point(20, 24) };
+            lblDatePart = new LabelControl { Text = "日期部分:", AutoSize = true, Location = new Point(20, 64) };
+            lblDigits = new LabelControl { Text = "流水号位数:", AutoSize = true, Location = new Point(20, 104) };
+            lblNextCaption = new LabelControl { Text = "下一个编号:", AutoSize = true, Location = new Point(20, 144) };
             txtPrefix = new TextEdit { Name = "txtPrefix", Location = new Point(110, 20), Size = new Size(200, 24) };
             cbbDatePart = new ComboBoxEdit { Name = "cbbDatePart", Location = new Point(110, 60), Size = new Size(200, 24) };
             foreach (string item in new[] { "", "yyyy", "yyyyMM", "yyyyMMdd" })
                 cbbDatePart.Properties.Items.Add(item);
             txtDigits = new TextEdit { Name = "txtDigits", Location = new Point(110, 100), Size = new Size(200, 24) };
-            lblNext = new LabelControl { Name = "lblNext", Location = new Point(110, 144) };
+            lblNext = new LabelControl { Name = "lblNext", AutoSize = true, Location = new Point(110, 144) };
             btnSave = new SimpleButton { Name = "btnSave", Text = "保存", Location = new Point(110, 180), Size = new Size(80, 28) };
             btnSave.Click += new EventHandler(btnSave_Click);
             Load += new EventHandler(FrmReceiptNo_Load);

@@ -25,7 +25,7 @@ namespace Avatar
 
         private void InitializeComponent()
         {
-            lblBackupPath = new LabelControl { Text = "备份目录:", Location = new Point(20, 24) };
+            lblBackupPath = new LabelControl { Text = "备份目录:", AutoSize = true, Location = new Point(20, 24) };
             txtBackupPath = new TextEdit { Name = "txtBackupPath", Location = new Point(100, 20), Size = new Size(360, 24) };
             btnBrowse = new SimpleButton { Name = "btnBrowse", Text = "浏览...", Location = new Point(470, 18), Size = new Size(70, 28) };
             btnSave = new SimpleButton { Name = "btnSave", Text = "保存", Location = new Point(100, 60), Size = new Size(80, 28) };

@@ -38,7 +38,7 @@ namespace Avatar
             foreach (DataRow row in dt.Rows)
             {
                 if (row["Source"].ToString().TrimEnd(':', '：') == caption)
-                    return row["Target"].ToString() + colon;
+                    return row["Target"].ToString().TrimEnd(':', '：') + colon;
             }
             return text;
         }

@@ -87,7 +87,7 @@ namespace DevExpress.XtraBars
 
         protected void Update()
         {
-            shown.RemoveAll(t => t.IsDisposed);
+            shown.RemoveAll(t => t.IsDisposed || t.Owner == null);
             foreach (var t in shown) UpdateItem(t);
         }
         protected virtual void UpdateItem(ToolStripItem t)
@@ -282,7 +282,6 @@ namespace DevExpress.XtraBars
 
         internal void FillMenu(ToolStripItemCollection into)
         {
-            foreach (var old in into.Cast<ToolStripItem>().ToList()) old.Dispose();
             into.Clear();
             if (ShowCaption && !string.IsNullOrEmpty(MenuCaption))
             {
@@ -295,12 +294,13 @@ namespace DevExpress.XtraBars
         public void ShowPopup(Point screenPoint)
         {
             HidePopup();
-            strip = new ContextMenuStrip();
+            strip = strip ?? new ContextMenuStrip();
             FillMenu(strip.Items);
             if (MinWidth > 0) strip.MinimumSize = new Size(MinWidth, 0);
             strip.Show(screenPoint);
         }
         public void HidePopup() { if (strip != null && !strip.IsDisposed) strip.Close(); }
+        protected override void Dispose(bool disposing) { if (disposing) strip?.Dispose(); base.Dispose(disposing); }
         public bool Visible => strip != null && !strip.IsDisposed && strip.Visible;
     }
 }

@@ -216,17 +216,18 @@ namespace DevExpress.XtraEditors
         {
             if (!Enabled) return;
             ClosePopup();
+            drop?.Dispose();   // the last one, closed by now (disposing it while closing upsets Mono)
             var content = CreatePopupContent();
             if (content == null) return;
             drop = new ToolStripDropDown { Padding = Padding.Empty, AutoSize = false };
             var host = new ToolStripControlHost(content) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = content.Size };
             drop.Items.Add(host);
             drop.Size = new Size(content.Width + 2, content.Height + 2);
-            drop.Closed += (s, e) => { var d = (ToolStripDropDown)s; BeginInvoke((Action)d.Dispose); };
             drop.Show(this, new Point(0, Height));
             content.Focus();
         }
-        public void ClosePopup() { if (drop != null && !drop.IsDisposed) drop.Close(); drop = null; }
+        public void ClosePopup() { if (drop != null && !drop.IsDisposed && drop.Visible) drop.Close(); }
+        protected override void Dispose(bool disposing) { if (disposing) drop?.Dispose(); base.Dispose(disposing); }
     }
 
     public class ComboBoxEdit : PopupBaseEdit
@@ -339,7 +340,7 @@ namespace DevExpress.XtraEditors
         protected override Control CreatePopupContent()
         {
             var cal = new MonthCalendar { MaxSelectionCount = 1 };
-            cal.Size = cal.SingleMonthSize;
+            cal.Size = new Size(Math.Max(cal.Width, 230), Math.Max(cal.Height, 190));
             if (value.HasValue) cal.SetDate(value.Value);
             cal.DateSelected += (s, e) => { SetValue(e.Start.Date + (value?.TimeOfDay ?? TimeSpan.Zero)); ClosePopup(); };
             return cal;

@@ -187,6 +187,7 @@ namespace DevExpress.XtraGrid
         public GridControl()
         {
             Controls.Add(dgv);
+            dgv.BindingContext = new BindingContext();   // binds even when not (yet) on a form, as in a popup
             Size = new Size(400, 200);
             dgv.CurrentCellChanged += (s, e) =>
             {

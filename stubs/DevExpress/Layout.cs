@@ -103,7 +103,7 @@ namespace DevExpress.XtraLayout
         LayoutControlGroup root;
         bool initializing, built;
         readonly ToolTip tips = new ToolTip();
-        public LayoutControl() { DoubleBuffered = true; AutoScroll = true; }
+        public LayoutControl() { }
         public LayoutControlGroup Root { get => root; set { root = value; if (root != null) root.owner = this; } }
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
         public bool AllowCustomizationMenu { get; set; } = true;
@@ -120,7 +120,7 @@ namespace DevExpress.XtraLayout
                 var c = item.Control;
                 if (c == null) continue;
                 if (c.Parent != this) Controls.Add(c);
-                c.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+                c.Anchor = AnchorStyles.Top | AnchorStyles.Left;   // the layout places it: no stretching by designer anchors
                 bool show = item.TextVisible && item.Text != "";
                 if (!show) { if (item.caption != null) item.caption.Visible = false; continue; }
                 if (item.caption == null)

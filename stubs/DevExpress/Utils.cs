@@ -128,7 +128,7 @@ namespace DevExpress.LookAndFeel
             { "Office 2019 Colorful", Color.FromArgb(225, 234, 246) },
             { "Money Twins", Color.FromArgb(206, 225, 244) },
             { "Lilian", Color.FromArgb(244, 233, 240) },
-            { "Visual Studio 2013 Dark", Color.FromArgb(62, 62, 66) },
+            { "Seven Classic", Color.FromArgb(214, 219, 233) },
         };
         string name = "DevExpress Style";
         public event EventHandler StyleChanged;
@@ -138,11 +138,7 @@ namespace DevExpress.LookAndFeel
         void Apply()
         {
             if (!Skins.TryGetValue(name, out var c)) return;
-            foreach (Form f in Application.OpenForms)
-            {
-                f.BackColor = c;
-                f.ForeColor = c.GetBrightness() < 0.4 ? Color.White : SystemColors.ControlText;
-            }
+            foreach (Form f in Application.OpenForms) f.BackColor = c;
         }
     }
 }

@@ -22,15 +22,11 @@ namespace Avatar.Tests
             return f;
         }
 
-        private static C Find<C>(Control f, string name) where C : Control
-        {
-            return (C)f.Controls.Find(name, true)[0];
-        }
+        private static C Find<C>(Control f, string name) where C : Control => (C)f.Controls.Find(name, true)[0];
 
-        private static GridView View(Form f)
-        {
-            return (GridView)Find<GridControl>(f, "gridControl1").MainView;
-        }
+        private static GridView View(Form f) => (GridView)Find<GridControl>(f, "gridControl1").MainView;
+
+        private static DataTable Query(string sql) => DBHelper.GetDataTable(new StringBuilder(sql));
 
         /// <summary>点按钮，返回弹出的消息</summary>
         private static string Click(Form f, string button)
@@ -46,14 +42,8 @@ namespace Avatar.Tests
         private static void AddRow(Form f, params object[] cells)
         {
             Find<SimpleButton>(f, "btnAdd").PerformClick();
-            GridView view = View(f);
             for (int i = 0; i < cells.Length; i += 2)
-                view.SetRowCellValue(view.FocusedRowHandle, (string)cells[i], cells[i + 1]);
-        }
-
-        private static DataTable Query(string sql)
-        {
-            return DBHelper.GetDataTable(new StringBuilder(sql));
+                View(f).SetRowCellValue(View(f).FocusedRowHandle, (string)cells[i], cells[i + 1]);
         }
         #endregion
 
@@ -68,7 +58,8 @@ namespace Avatar.Tests
             Assert.Contains("保存成功", Click(room, "btnSave"));
             GridView view = View(room);
             view.SetRowCellValue(1, "Price", 950m);
-            view.DeleteRow(0);
+            view.FocusedRowHandle = 0;
+            Find<SimpleButton>(room, "btnDelete").PerformClick();
             Assert.Contains("保存成功", Click(room, "btnSave"));
             Assert.Equal("102 950", string.Join(";", Query("select RoomNo, Price from tb_Room").Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]))));
             DataTable rooms = (DataTable)Find<GridLookUpEdit>(editor, "cbbRoomNo").Properties.DataSource;
@@ -192,7 +183,7 @@ namespace Avatar.Tests
             View(f).SetRowCellValue(View(f).FocusedRowHandle, "Power", "普通用户");
             AddRow(f, "Username", "lisi", "Password", "456", "Power", "管理员");
             Assert.Contains("重复", Click(f, "btnSave"));
-            View(f).DeleteRow(View(f).FocusedRowHandle);
+            Find<SimpleButton>(f, "btnDelete").PerformClick();
             Assert.Contains("保存成功", Click(f, "btnSave"));
             Assert.Equal("123 普通用户", string.Join(";", Query("select Password, Power from tb_User where Username = 'lisi'").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1])));
 

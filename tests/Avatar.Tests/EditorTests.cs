@@ -13,20 +13,11 @@ namespace Avatar.Tests
     public class EditorTests
     {
         #region 辅助
-        static void Sql(string sql, params object[] values)
-        {
-            Assert.True(DBHelper.Insert(new StringBuilder(sql), values.Select((v, i) => new SQLiteParameter("@p" + i, v)).ToArray()));
-        }
+        static void Sql(string sql, params object[] values) => Assert.True(DBHelper.Insert(new StringBuilder(sql), values.Select((v, i) => new SQLiteParameter("@p" + i, v)).ToArray()));
 
-        static DataTable Query(string sql)
-        {
-            return DBHelper.GetDataTable(new StringBuilder(sql));
-        }
+        static DataTable Query(string sql) => DBHelper.GetDataTable(new StringBuilder(sql));
 
-        static void AddRoom(string no, decimal price, decimal deposit)
-        {
-            Sql("insert into tb_Room (RoomNo, Unit, Price, Deposit) values (@p0, '', @p1, @p2)", no, price, deposit);
-        }
+        static void AddRoom(string no, decimal price, decimal deposit) => Sql("insert into tb_Room (RoomNo, Unit, Price, Deposit) values (@p0, '', @p1, @p2)", no, price, deposit);
 
         static FrmEdit Open()
         {
@@ -37,9 +28,13 @@ namespace Avatar.Tests
             return frm;
         }
 
-        static T C<T>(Form frm, string name) where T : Control
+        static T C<T>(Form frm, string name) where T : Control => (T)frm.Controls.Find(name, true)[0];
+
+        static string[] Texts(Form frm, params string[] names) => names.Select(n => C<Control>(frm, n).Text).ToArray();
+
+        static void Type(Form frm, params string[] pairs)
         {
-            return (T)frm.Controls.Find(name, true)[0];
+            for (int i = 0; i < pairs.Length; i += 2) C<Control>(frm, pairs[i]).Text = pairs[i + 1];
         }
 
         static string Click(Form frm, string button)
@@ -51,8 +46,9 @@ namespace Avatar.Tests
             }
         }
 
-        static bool Refused(TextEdit edit, char key)
+        static bool Refused(TextEdit edit, int at, char key)
         {
+            edit.SelectionStart = at;
             var e = new KeyPressEventArgs(key);
             typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(edit, new object[] { e });
             return e.Handled;
@@ -71,13 +67,11 @@ namespace Avatar.Tests
             FrmEdit frm = Open();
             Assert.Equal("000001", C<Label>(frm, "lblReceiptNo").Text);
             Assert.Equal("101", ((DataTable)C<GridLookUpEdit>(frm, "cbbRoomNo").Properties.DataSource).Rows[0]["RoomNo"]);
-            Assert.Equal(new object[] { "已收款", "未收款" }, C<ComboBoxEdit>(frm, "cbbStatus").Properties.Items);
-            Assert.Equal("已收款", C<ComboBoxEdit>(frm, "cbbStatus").Text);
+            Assert.Equal(new object[] { "已收款", "未收款", "已收款" }, C<ComboBoxEdit>(frm, "cbbStatus").Properties.Items.Concat(Texts(frm, "cbbStatus")));
             Assert.Equal(4, C<CheckedComboBoxEdit>(frm, "cbbPaytype").Properties.Items.Count);
             Assert.Equal(new object[] { "admin" }, C<ComboBoxEdit>(frm, "cbbPayee").Properties.Items);
             Assert.Equal(new object[] { "押一付三" }, C<ComboBoxEdit>(frm, "cbbMainRemark").Properties.Items);
-            Assert.False(C<CheckEdit>(frm, "chkSiSheWuRu").Checked);
-            Assert.False(C<CheckEdit>(frm, "chkGetSystemTime").Checked);
+            Assert.False(C<CheckEdit>(frm, "chkSiSheWuRu").Checked || C<CheckEdit>(frm, "chkGetSystemTime").Checked);
         }
 
         [Fact]
@@ -92,16 +86,9 @@ namespace Avatar.Tests
             FrmEdit frm = Open();
             var room = C<GridLookUpEdit>(frm, "cbbRoomNo");
             room.EditValue = "101";
-            Assert.Equal("1200", C<TextEdit>(frm, "txtHouseFee").Text);
-            Assert.Equal("500", C<TextEdit>(frm, "txtDeposit").Text);
-            Assert.Equal("张三", C<TextEdit>(frm, "txtTenantName").Text);
-            Assert.Equal("138", C<TextEdit>(frm, "txtTenantPhone").Text);
+            Assert.Equal(new[] { "1200", "500", "张三", "138" }, Texts(frm, "txtHouseFee", "txtDeposit", "txtTenantName", "txtTenantPhone"));
             room.EditValue = "102";
-            Assert.Equal("900", C<TextEdit>(frm, "txtHouseFee").Text);
-            Assert.Equal("20", C<TextEdit>(frm, "txtCleanFee").Text);
-            Assert.Equal("1250", C<TextEdit>(frm, "txtElecLast").Text);
-            Assert.Equal("0.6", C<TextEdit>(frm, "txtElecPrice").Text);
-            Assert.Equal("35", C<TextEdit>(frm, "txtWaterLast").Text);
+            Assert.Equal(new[] { "900", "20", "1250", "0.6", "35" }, Texts(frm, "txtHouseFee", "txtCleanFee", "txtElecLast", "txtElecPrice", "txtWaterLast"));
         }
 
         [Fact]
@@ -110,18 +97,11 @@ namespace Avatar.Tests
             TestEnv.Fresh();
             FrmEdit frm = Open();
             C<CheckEdit>(frm, "chkSiSheWuRu").Checked = true;
-            C<TextEdit>(frm, "txtHouseFee").Text = "1000.4";
-            C<TextEdit>(frm, "txtElecLast").Text = "1250";
-            C<TextEdit>(frm, "txtElecPrice").Text = "0.6";
-            C<TextEdit>(frm, "txtElecThis").Text = "1300";
-            Assert.Equal("50", C<TextEdit>(frm, "txtElecUse").Text);
-            Assert.Equal(30m, decimal.Parse(C<TextEdit>(frm, "txtElecFee").Text));
-            Assert.Equal("1030", C<TextEdit>(frm, "txtTotal").Text);
+            Type(frm, "txtHouseFee", "1000.4", "txtElecLast", "1250", "txtElecPrice", "0.6", "txtElecThis", "1300");
+            Assert.Equal(new[] { "50", "30.0", "1030" }, Texts(frm, "txtElecUse", "txtElecFee", "txtTotal"));
             C<CheckEdit>(frm, "chkSiSheWuRu").Checked = false;
             Assert.Equal(1030.4m, decimal.Parse(C<TextEdit>(frm, "txtTotal").Text));
             Assert.False(IniHelper.GetBoolean("Main", "SiSheWuRu", true, null));
-            Assert.True(Refused(C<TextEdit>(frm, "txtHouseFee"), 'a'));
-            Assert.False(Refused(C<TextEdit>(frm, "txtHouseFee"), '7'));
         }
 
         [Fact]
@@ -137,16 +117,11 @@ namespace Avatar.Tests
             foreach (DataColumn c in r.Table.Columns)
                 if (c.ColumnName != "DataLastEditor" && c.ColumnName != "DataLastEditTime")
                     Assert.False(r.IsNull(c), c.ColumnName + " is NULL");
-            Assert.Equal("000001", r["ReceiptNo"]);
-            Assert.Equal("101", r["RoomNo"]);
+            Assert.Equal(new object[] { "000001", "101", "王五", "壹仟柒佰元整", "admin", "已收款" }, new[] { r["ReceiptNo"], r["RoomNo"], r["TenantName"], r["TotalBig"], r["Creator"], r["Status"] });
             Assert.Equal(1700m, Convert.ToDecimal(r["Total"]));
-            Assert.Equal("壹仟柒佰元整", r["TotalBig"]);
             Assert.Equal(new object[] { "", "1", "2", "0", "0", "0" }, new[] { r["HouseFee5"], r["HouseFee4"], r["HouseFee3"], r["HouseFee2"], r["HouseFee1"], r["HouseFee_1"] });
-            Assert.Equal("admin", r["Creator"]);
-            Assert.Equal("已收款", r["Status"]);
             Assert.Equal("王五", Query("select TenantName from tb_Tenant where RoomNo = '101'").Rows[0][0]);
-            Assert.Equal("000002", C<Label>(frm, "lblReceiptNo").Text);
-            Assert.Equal("0", C<TextEdit>(frm, "txtHouseFee").Text);
+            Assert.Equal(new[] { "000002", "0" }, Texts(frm, "lblReceiptNo", "txtHouseFee"));
         }
 
         [Fact]
@@ -171,11 +146,9 @@ namespace Avatar.Tests
         {
             TestEnv.Fresh();
             FrmEdit frm = Open();
-            C<TextEdit>(frm, "txtHouseFee").Text = "1200";
-            C<TextEdit>(frm, "txtWaterThis").Text = "88";
+            Type(frm, "txtHouseFee", "1200", "txtWaterThis", "88");
             Assert.Contains("已清空", Click(frm, "btnClean"));
-            Assert.Equal("0", C<TextEdit>(frm, "txtHouseFee").Text);
-            Assert.Equal("0", C<TextEdit>(frm, "txtWaterThis").Text);
+            Assert.Equal(new[] { "0", "0", "0" }, Texts(frm, "txtHouseFee", "txtWaterThis", "txtWaterUse"));
         }
         #endregion
 
@@ -191,14 +164,8 @@ namespace Avatar.Tests
         [Fact]
         public void MoneyToCHS_CapitalNumerals()
         {
-            Assert.Equal("零元整", RMBHelper.MoneyToCHS(0m));
-            Assert.Equal("壹仟柒佰元整", RMBHelper.MoneyToCHS(1700m));
-            Assert.Equal("壹拾万零伍佰元整", RMBHelper.MoneyToCHS(100500m));
-            Assert.Equal("壹亿零壹万元壹角", RMBHelper.MoneyToCHS(100010000.1m));
-            Assert.Equal("贰仟亿零叁元整", RMBHelper.MoneyToCHS(200000000003m));
-            Assert.Equal("壹佰元零伍分", RMBHelper.MoneyToCHS(100.05m));
-            Assert.Equal("伍角", RMBHelper.MoneyToCHS(0.5m));
-            Assert.Equal("负叁拾伍元贰角", RMBHelper.MoneyToCHS(-35.2m));
+            Assert.Equal(new[] { "零元整", "壹仟柒佰元整", "壹拾万零伍佰元整", "壹亿零壹万元壹角", "贰仟亿零叁元整", "壹佰元零伍分", "伍角", "负叁拾伍元贰角" },
+                new[] { 0m, 1700m, 100500m, 100010000.1m, 200000000003m, 100.05m, 0.5m, -35.2m }.Select(RMBHelper.MoneyToCHS));
         }
 
         [Fact]
@@ -210,8 +177,7 @@ namespace Avatar.Tests
             string head = "SJ" + DateTime.Now.ToString("yyyyMM");
             Sql("insert into tb_ReceiptMain (Id, ReceiptNo, IsDeleted) values (1, @p0, 1), (2, @p1, 0), (3, 'SJ2000010099', 0), (4, '0042', 0)", head + "0007", head + "0003");
             Assert.Equal(head + "0008", ReceiptNoHelper.GetReceiptNo());
-            Assert.True(ReceiptNoHelper.ExistsReceiptNo(head + "0003"));
-            Assert.False(ReceiptNoHelper.ExistsReceiptNo(head + "0008"));
+            Assert.Equal(new[] { true, false }, new[] { head + "0003", head + "0008" }.Select(ReceiptNoHelper.ExistsReceiptNo));
         }
 
         [Fact]
@@ -223,7 +189,7 @@ namespace Avatar.Tests
             foreach (string id in new[] { "1", "2", "3", "4" })
             {
                 ReceiptMain.Id = id;
-                Assert.True(DBHelper.Insert(new StringBuilder(ReceiptHelper.AddTenant())));
+                Sql(ReceiptHelper.AddTenant());
             }
             var rows = Query("select RoomNo || TenantName || ifnull(TenantPhone, '') || ifnull(CheckOut, '') from tb_Tenant order by Id").Rows.Cast<DataRow>().Select(r => r[0]);
             Assert.Equal(new object[] { "101张三", "102李四2024-01-01", "101王五139", "102李四" }, rows);
@@ -232,30 +198,22 @@ namespace Avatar.Tests
         [Fact]
         public void AmountKeys_DigitsOnePointLeadingMinusInDepositAndTotal()
         {
-            var fee = new TextEdit { Name = "txtHouseFee", Text = "12.5" };
-            var deposit = new TextEdit { Name = "txtDeposit", Text = "500" };
-            Func<TextEdit, int, char, bool> refused = (edit, at, key) =>
-            {
-                edit.SelectionStart = at;
-                var e = new KeyPressEventArgs(key);
-                CtrlHelper.TextEdit_KeyPress(edit, e);
-                return e.Handled;
-            };
-            Assert.Equal(new[] { false, false, true, true, true }, new[] { '3', '\b', '.', 'x', '-' }.Select(k => refused(fee, 0, k)));
-            Assert.False(refused(deposit, 0, '-'));
-            Assert.True(refused(deposit, 1, '-'));
+            TestEnv.Fresh();
+            FrmEdit frm = Open();
+            TextEdit fee = C<TextEdit>(frm, "txtHouseFee"), deposit = C<TextEdit>(frm, "txtDeposit");
+            fee.Text = "12.5";
+            Assert.Equal(new[] { false, false, true, true, true }, new[] { '3', '\b', '.', 'x', '-' }.Select(k => Refused(fee, 0, k)));
+            deposit.Text = "500";
+            Assert.Equal(new[] { false, true }, new[] { 0, 1 }.Select(at => Refused(deposit, at, '-')));
             deposit.Text = "-500";
-            Assert.True(refused(deposit, 0, '-'));
-            Assert.True(refused(deposit, 0, '1'));
-            Assert.False(refused(deposit, 4, '.'));
+            Assert.Equal(new[] { true, true, false }, new[] { Refused(deposit, 0, '-'), Refused(deposit, 0, '1'), Refused(deposit, 4, '.') });
         }
 
         [Fact]
         public void NewGuid_DigitsUniqueAcrossQuickCalls()
         {
-            var ids = Enumerable.Range(0, 1000).Select(i => GuidHelper.NewGuid(true)).ToList();
-            Assert.Equal(1000, ids.Distinct().Count());
-            Assert.All(ids, id => Assert.True(id.Length <= 18 && id.All(char.IsDigit)));
+            var ids = Enumerable.Range(0, 1000).Select(i => GuidHelper.NewGuid(true)).Distinct().Where(id => id.Length <= 18 && id.All(char.IsDigit));
+            Assert.Equal(1000, ids.Count());
         }
         #endregion
     }

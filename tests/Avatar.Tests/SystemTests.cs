@@ -1,9 +1,6 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 using Avatar;
 using Xunit;
@@ -12,42 +9,21 @@ namespace Avatar.Tests
 {
     public class SystemTests
     {
-        private static void Invoke(object target, string method)
-        {
-            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { null, null });
-        }
-
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        private static FrmMain OpenMain()
-        {
-            FrmMain main = new FrmMain();
-            using (new ModalCloser())
-            {
-                main.Show();
-                TestEnv.Pump(() => Application.OpenForms.OfType<FrmEdit>().Any());
-            }
-            return main;
-        }
-
         private static string Password()
         {
-            return DBHelper.GetDataTable(new StringBuilder("select Password from tb_User where Username = 'admin'")).Rows[0][0].ToString();
+            return TestEnv.Query("select Password from tb_User where Username = 'admin'").Rows[0][0].ToString();
         }
 
         private static ModalCloser ChangePassword(string oldPassword, string newPassword, string confirm)
         {
             FrmEditPassword frm = new FrmEditPassword();
             frm.Show();
-            Find<Control>(frm, "txtOldPassword").Text = oldPassword;
-            Find<Control>(frm, "txtNewPassword").Text = newPassword;
-            Find<Control>(frm, "txtConfirmPassword").Text = confirm;
+            TestEnv.Find<Control>(frm, "txtOldPassword").Text = oldPassword;
+            TestEnv.Find<Control>(frm, "txtNewPassword").Text = newPassword;
+            TestEnv.Find<Control>(frm, "txtConfirmPassword").Text = confirm;
             using (ModalCloser m = new ModalCloser())
             {
-                Find<Button>(frm, "btnSave").PerformClick();
+                TestEnv.Find<Button>(frm, "btnSave").PerformClick();
                 return m;
             }
         }
@@ -57,16 +33,16 @@ namespace Avatar.Tests
         {
             TestEnv.Fresh();
             CurrentUser.Power = "普通用户";
-            FrmMain main = OpenMain();
+            FrmMain main = TestEnv.OpenMain();
             using (ModalCloser m = new ModalCloser())
             {
-                Invoke(main, "barBtnUser_ItemClick");
+                TestEnv.Invoke(main, "barBtnUser_ItemClick");
                 Assert.Contains("只有管理员才能使用该功能", m.All);
             }
             Assert.Null(Application.OpenForms.OfType<FrmUser>().FirstOrDefault());
 
             CurrentUser.Power = "管理员";
-            Invoke(main, "barBtnUser_ItemClick");
+            TestEnv.Invoke(main, "barBtnUser_ItemClick");
             Assert.NotNull(Application.OpenForms.OfType<FrmUser>().FirstOrDefault());
         }
 
@@ -79,9 +55,9 @@ namespace Avatar.Tests
             using (FrmLogin login = new FrmLogin())
             {
                 login.Show();
-                Find<Control>(login, "txtUsername").Text = "admin";
-                Find<Control>(login, "txtPassword").Text = "new-pw";
-                Find<Button>(login, "btnLogin").PerformClick();
+                TestEnv.Find<Control>(login, "txtUsername").Text = "admin";
+                TestEnv.Find<Control>(login, "txtPassword").Text = "new-pw";
+                TestEnv.Find<Button>(login, "btnLogin").PerformClick();
                 Assert.Equal(DialogResult.OK, login.DialogResult);
             }
         }
@@ -104,14 +80,14 @@ namespace Avatar.Tests
             FrmRegMachine frm = new FrmRegMachine();
             frm.Show();
             TestEnv.Pump();
-            Assert.Matches("^[0-9A-F]{4}(-[0-9A-F]{4}){3}$", Find<Control>(frm, "txtMachineCode").Text);
-            Assert.Equal(AHelper.TRIAL, Find<Control>(frm, "lblTrial").Text);
-            foreach (string code in new[] { "", "not base64!", Convert.ToBase64String(new byte[128]), Find<Control>(frm, "txtMachineCode").Text })
+            Assert.Matches("^[0-9A-F]{4}(-[0-9A-F]{4}){3}$", TestEnv.Find<Control>(frm, "txtMachineCode").Text);
+            Assert.Equal(AHelper.TRIAL, TestEnv.Find<Control>(frm, "lblTrial").Text);
+            foreach (string code in new[] { "", "not base64!", Convert.ToBase64String(new byte[128]), TestEnv.Find<Control>(frm, "txtMachineCode").Text })
             {
-                Find<Control>(frm, "txtRegCode").Text = code;
+                TestEnv.Find<Control>(frm, "txtRegCode").Text = code;
                 using (ModalCloser m = new ModalCloser())
                 {
-                    Find<Button>(frm, "btnReg").PerformClick();
+                    TestEnv.Find<Button>(frm, "btnReg").PerformClick();
                     Assert.Contains("注册码错误", m.Seen.Single());
                 }
             }
@@ -130,7 +106,7 @@ namespace Avatar.Tests
             string log = Path.Combine(TestEnv.Dir, "xdg-open.log");
             Environment.SetEnvironmentVariable("XDG_OPEN_LOG", log);
             Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
-            Invoke(new FrmMain(), "barBtnBackupPath_ItemClick");
+            TestEnv.Invoke(new FrmMain(), "barBtnBackupPath_ItemClick");
             TestEnv.Pump(() => File.Exists(log));
             Assert.True(Directory.Exists(AHelper.BACKUP_PATH));
             Assert.Equal(new[] { AHelper.BACKUP_PATH }, File.ReadAllLines(log));

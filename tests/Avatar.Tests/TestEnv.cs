@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Avatar;
@@ -32,6 +35,35 @@ namespace Avatar.Tests
             ALLHelper.IsEdit = false;
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 f.Dispose();
+        }
+
+        /// <summary>像程序那样打开主界面（未注册时的注册对话框以“试用”关闭），等到两个标签页都显示</summary>
+        public static FrmMain OpenMain()
+        {
+            FrmMain main = new FrmMain();
+            using (new ModalCloser(DialogResult.Cancel))
+            {
+                main.Show();
+                Pump(() => main.MdiChildren.OfType<FrmEdit>().Any(f => f.Visible) && main.MdiChildren.OfType<FrmList>().Any(f => f.Visible));
+            }
+            return main;
+        }
+
+        /// <summary>按名称找窗体上的控件</summary>
+        public static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>调用窗体的私有事件处理方法（菜单、按钮）</summary>
+        public static void Invoke(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+        }
+
+        public static DataTable Query(string sql)
+        {
+            return DBHelper.GetDataTable(new StringBuilder(sql));
         }
 
         /// <summary>处理消息直到 done 为真或超时（计时器、Load 等在这里运行）</summary>

@@ -1,0 +1,26 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using Xunit;
+
+namespace Avatar.Tests
+{
+    public class MainWindowTests
+    {
+        [Fact]
+        public void MainWindowShowsUserAndTabs_SwitchUserClosesWithCancelAfterBackup()
+        {
+            TestEnv.Fresh();
+            FrmMain main = TestEnv.OpenMain();
+            Assert.Equal(new[] { "开单记录", "新开单据" }, main.MdiChildren.Select(f => f.Text).OrderBy(t => t == "新开单据").ToArray());
+            BarItem user = main.barManager1.Items.Cast<BarItem>().First(i => i.Name == "barStcUser");
+            BarItem power = main.barManager1.Items.Cast<BarItem>().First(i => i.Name == "barStcPower");
+            Assert.Equal("当前用户:admin 用户权限:管理员", user.Caption + " " + power.Caption);
+
+            TestEnv.Invoke(main, "barBtnSwitchUser_ItemClick");
+            Assert.Equal(DialogResult.Cancel, main.DialogResult);
+            Assert.Single(Directory.GetFiles(AHelper.BACKUP_PATH, "*.db"));
+        }
+    }
+}
