@@ -545,7 +545,7 @@ namespace DevExpress.XtraEditors
                     : icon == MessageBoxIcon.Question ? SystemIcons.Question : icon == MessageBoxIcon.Information ? SystemIcons.Information : null;
                 if (ic != null) table.Controls.Add(new PictureBox { Image = ic.ToBitmap(), Size = new Size(36, 36), SizeMode = PictureBoxSizeMode.CenterImage }, 0, 0);
                 table.Controls.Add(new Label { Name = "lblMessage", Text = text ?? "", AutoSize = true, MaximumSize = new Size(600, 0), Padding = new Padding(4, 10, 4, 10) }, 1, 0);
-                var row = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Fill };
+                var row = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Fill, WrapContents = false };
                 table.Controls.Add(row, 0, 1);
                 table.SetColumnSpan(row, 2);
                 var set = new List<(string, DialogResult)>();

@@ -78,13 +78,7 @@ namespace Avatar.Tests
         {
             TestEnv.Fresh();
             AddReceipt(7, Today + " 08:00:00", "101", "张三", 500, 0);
-            FrmList.Instance = null;
-            FrmEdit.Instance = null;
-            using (new ModalCloser())
-            {
-                new FrmMain().Show();
-                TestEnv.Pump(() => FrmList.Instance != null && FrmList.Instance.Visible && FrmEdit.Instance != null && FrmEdit.Instance.Visible);
-            }
+            TestEnv.OpenMain();
             FrmList list = FrmList.Instance;
             FrmEdit edit = FrmEdit.Instance;
             GridView view = View(list, "gcList");

@@ -42,13 +42,7 @@ namespace Avatar.Tests
             TestEnv.Fresh();
             Report.PrintFolder = Path.Combine(TestEnv.Dir, "printed");
             Sql("insert into tb_Room (RoomNo, Unit, Price, Deposit) values ('101', '', 1200, 500); update tb_Company set Title = '幸福公寓'");
-            FrmList.Instance = null;
-            FrmEdit.Instance = null;
-            using (new ModalCloser())
-            {
-                new FrmMain().Show();
-                TestEnv.Pump(() => FrmList.Instance != null && FrmList.Instance.Visible && FrmEdit.Instance != null && FrmEdit.Instance.Visible);
-            }
+            TestEnv.OpenMain();
             FrmEdit frm = FrmEdit.Instance;
             C<GridLookUpEdit>(frm, "cbbRoomNo").EditValue = "101";
             C<TextEdit>(frm, "txtTenantName").Text = "王五";
