@@ -235,6 +235,7 @@ namespace DevExpress.XtraBars
             if (MainMenu != null && menu == null)
             {
                 menu = new MenuStrip { Dock = DockStyle.Top, Name = "barMainMenu" };
+                if (MainMenu.OptionsBar.MultiLine) menu.LayoutStyle = ToolStripLayoutStyle.Flow;
                 BarItem.Fill(menu.Items, MainMenu.ItemLinks, false);
                 form.Controls.Add(menu);
                 if (form is Form f) f.MainMenuStrip = menu;

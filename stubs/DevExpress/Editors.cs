@@ -340,7 +340,7 @@ namespace DevExpress.XtraEditors
         protected override Control CreatePopupContent()
         {
             var cal = new MonthCalendar { MaxSelectionCount = 1 };
-            cal.Size = new Size(Math.Max(cal.Width, 230), Math.Max(cal.Height, 190));
+            cal.MinimumSize = cal.Size = new Size(Math.Max(cal.Width, 340), Math.Max(cal.Height, 260));
             if (value.HasValue) cal.SetDate(value.Value);
             cal.DateSelected += (s, e) => { SetValue(e.Start.Date + (value?.TimeOfDay ?? TimeSpan.Zero)); ClosePopup(); };
             return cal;
@@ -442,6 +442,8 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool AllowHtmlString { get; set; }
         public object StyleController { get; set; }
+        // Sized to its text, unless a layout control places it.
+        protected override void OnCreateControl() { base.OnCreateControl(); if (StyleController == null) AutoSize = true; }
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
         protected override void OnPaint(PaintEventArgs e)
         {
