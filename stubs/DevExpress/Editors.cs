@@ -198,10 +198,10 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A text box with an arrow button that drops down a list, calendar or grid.</summary>
-    public abstract class PopupBaseEdit : TextEdit
+    public abstract class PopupBaseEdit : TextEdit, IMessageFilter
     {
         protected readonly Button arrow = new Button { Text = "▼", Dock = DockStyle.Right, Width = 22, TabStop = false, FlatStyle = FlatStyle.Flat };
-        ToolStripDropDown drop;
+        Form drop;
         protected PopupBaseEdit(RepositoryItemTextEdit p) : base(p)
         {
             arrow.FlatAppearance.BorderSize = 0;
@@ -216,17 +216,36 @@ namespace DevExpress.XtraEditors
         {
             if (!Enabled) return;
             ClosePopup();
-            drop?.Dispose();   // the last one, closed by now (disposing it while closing upsets Mono)
             var content = CreatePopupContent();
             if (content == null) return;
-            drop = new ToolStripDropDown { Padding = Padding.Empty, AutoSize = false };
-            var host = new ToolStripControlHost(content) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = content.Size };
-            drop.Items.Add(host);
-            drop.Size = new Size(content.Width + 2, content.Height + 2);
-            drop.Show(this, new Point(0, Height));
+            // A borderless owned window (Mono keeps the keyboard after a ToolStripDropDown closes).
+            content.Dock = DockStyle.Fill;
+            drop = new Form
+            {
+                FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual,
+                ClientSize = content.Size, Location = PointToScreen(new Point(0, Height)), KeyPreview = true
+            };
+            drop.Controls.Add(content);
+            drop.Deactivate += (s, e) => ClosePopup();
+            drop.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) ClosePopup(); };
+            Form owner = FindForm();
+            drop.Show(owner?.MdiParent ?? owner);
             content.Focus();
+            Application.AddMessageFilter(this);
         }
-        public void ClosePopup() { if (drop != null && !drop.IsDisposed && drop.Visible) drop.Close(); }
+        // A mouse press outside the open popup closes it.
+        bool IMessageFilter.PreFilterMessage(ref Message m)
+        {
+            if ((m.Msg == 0x201 || m.Msg == 0x204) && drop != null && !drop.Bounds.Contains(Cursor.Position)) ClosePopup();
+            return false;
+        }
+        public void ClosePopup()
+        {
+            Application.RemoveMessageFilter(this);
+            var d = drop;
+            drop = null;
+            if (d != null && !d.IsDisposed) BeginInvoke((Action)d.Close);
+        }
         protected override void Dispose(bool disposing) { if (disposing) drop?.Dispose(); base.Dispose(disposing); }
     }
 

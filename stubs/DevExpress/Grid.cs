@@ -145,6 +145,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var r = t.NewRow();
             t.Rows.Add(r);
             for (int i = 0; i < Rows.Count; i++) if (Rows[i].Row == r) { FocusedRowHandle = i; break; }
+            GridControl?.FocusGrid();
         }
         public void DeleteRow(int rowHandle)
         {
@@ -263,6 +264,7 @@ namespace DevExpress.XtraGrid
             syncing = false;
         }
         internal void SyncFocus() => ShowFocused();
+        internal void FocusGrid() => dgv.Focus();
 
         /// <summary>Writes the cell being edited into the DataTable.</summary>
         internal void Commit()
