@@ -162,10 +162,14 @@ namespace FastReport
             PictureBox page = new PictureBox { Image = image, SizeMode = PictureBoxSizeMode.AutoSize, Location = new Point(10, 10) };
             Panel panel = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.Gray };
             panel.Controls.Add(page);
-            Button btnPrint = new Button { Text = "打印", Dock = DockStyle.Top, Height = 30 };
+            FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34 };
+            Button btnPrint = new Button { Text = "打印", Width = 80 };
+            Button btnClose = new Button { Text = "关闭", Width = 80, DialogResult = DialogResult.Cancel };
             btnPrint.Click += (s, e) => Report.Print();
+            bar.Controls.AddRange(new Control[] { btnPrint, btnClose });
+            CancelButton = btnClose;
             Controls.Add(panel);
-            Controls.Add(btnPrint);
+            Controls.Add(bar);
             Screen screen = Screen.PrimaryScreen;
             ClientSize = new Size(Math.Min(page.Width + 40, screen.WorkingArea.Width - 40), Math.Min(page.Height + 60, screen.WorkingArea.Height - 40));
         }
