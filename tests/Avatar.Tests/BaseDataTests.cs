@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static Avatar.Tests.TestEnv;
 
 namespace Avatar.Tests
 {
@@ -22,11 +23,7 @@ namespace Avatar.Tests
             return f;
         }
 
-        private static C Find<C>(Control f, string name) where C : Control => (C)f.Controls.Find(name, true)[0];
-
         private static GridView View(Form f) => (GridView)Find<GridControl>(f, "gridControl1").MainView;
-
-        private static DataTable Query(string sql) => DBHelper.GetDataTable(new StringBuilder(sql));
 
         /// <summary>点按钮，返回弹出的消息</summary>
         private static string Click(Form f, string button)

@@ -7,16 +7,13 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Xunit;
+using static Avatar.Tests.TestEnv;
 
 namespace Avatar.Tests
 {
     public class EditorTests
     {
         #region 辅助
-        static void Sql(string sql, params object[] values) => Assert.True(DBHelper.Insert(new StringBuilder(sql), values.Select((v, i) => new SQLiteParameter("@p" + i, v)).ToArray()));
-
-        static DataTable Query(string sql) => DBHelper.GetDataTable(new StringBuilder(sql));
-
         static void AddRoom(string no, decimal price, decimal deposit) => Sql("insert into tb_Room (RoomNo, Unit, Price, Deposit) values (@p0, '', @p1, @p2)", no, price, deposit);
 
         static FrmEdit Open()
@@ -28,20 +25,18 @@ namespace Avatar.Tests
             return frm;
         }
 
-        static T C<T>(Form frm, string name) where T : Control => (T)frm.Controls.Find(name, true)[0];
-
-        static string[] Texts(Form frm, params string[] names) => names.Select(n => C<Control>(frm, n).Text).ToArray();
+        static string[] Texts(Form frm, params string[] names) => names.Select(n => Find<Control>(frm, n).Text).ToArray();
 
         static void Type(Form frm, params string[] pairs)
         {
-            for (int i = 0; i < pairs.Length; i += 2) C<Control>(frm, pairs[i]).Text = pairs[i + 1];
+            for (int i = 0; i < pairs.Length; i += 2) Find<Control>(frm, pairs[i]).Text = pairs[i + 1];
         }
 
         static string Click(Form frm, string button)
         {
             using (var m = new ModalCloser())
             {
-                C<SimpleButton>(frm, button).PerformClick();
+                Find<SimpleButton>(frm, button).PerformClick();
                 return m.All;
             }
         }
@@ -65,13 +60,13 @@ namespace Avatar.Tests
             IniHelper.WriteBoolean("Main", "SiSheWuRu", false);
             IniHelper.WriteBoolean("Main", "GetSystemTime", false);
             FrmEdit frm = Open();
-            Assert.Equal("000001", C<Label>(frm, "lblReceiptNo").Text);
-            Assert.Equal("101", ((DataTable)C<GridLookUpEdit>(frm, "cbbRoomNo").Properties.DataSource).Rows[0]["RoomNo"]);
-            Assert.Equal(new object[] { "已收款", "未收款", "已收款" }, C<ComboBoxEdit>(frm, "cbbStatus").Properties.Items.Concat(Texts(frm, "cbbStatus")));
-            Assert.Equal(4, C<CheckedComboBoxEdit>(frm, "cbbPaytype").Properties.Items.Count);
-            Assert.Equal(new object[] { "admin" }, C<ComboBoxEdit>(frm, "cbbPayee").Properties.Items);
-            Assert.Equal(new object[] { "押一付三" }, C<ComboBoxEdit>(frm, "cbbMainRemark").Properties.Items);
-            Assert.False(C<CheckEdit>(frm, "chkSiSheWuRu").Checked || C<CheckEdit>(frm, "chkGetSystemTime").Checked);
+            Assert.Equal("000001", Find<Label>(frm, "lblReceiptNo").Text);
+            Assert.Equal("101", ((DataTable)Find<GridLookUpEdit>(frm, "cbbRoomNo").Properties.DataSource).Rows[0]["RoomNo"]);
+            Assert.Equal(new object[] { "已收款", "未收款", "已收款" }, Find<ComboBoxEdit>(frm, "cbbStatus").Properties.Items.Concat(Texts(frm, "cbbStatus")));
+            Assert.Equal(4, Find<CheckedComboBoxEdit>(frm, "cbbPaytype").Properties.Items.Count);
+            Assert.Equal(new object[] { "admin" }, Find<ComboBoxEdit>(frm, "cbbPayee").Properties.Items);
+            Assert.Equal(new object[] { "押一付三" }, Find<ComboBoxEdit>(frm, "cbbMainRemark").Properties.Items);
+            Assert.False(Find<CheckEdit>(frm, "chkSiSheWuRu").Checked || Find<CheckEdit>(frm, "chkGetSystemTime").Checked);
         }
 
         [Fact]
@@ -84,7 +79,7 @@ namespace Avatar.Tests
             Sql("insert into tb_ReceiptMain (Id, RoomNo, ReceiptDate, TenantName, HouseFee, Deposit, CleanFee, ElecThis, ElecPrice, WaterThis) " +
                 "values (1, '102', '2024-01-01 08:00:00', '李四', 900, 0, 20, 1250, 0.6, 35)");
             FrmEdit frm = Open();
-            var room = C<GridLookUpEdit>(frm, "cbbRoomNo");
+            var room = Find<GridLookUpEdit>(frm, "cbbRoomNo");
             room.EditValue = "101";
             Assert.Equal(new[] { "1200", "500", "张三", "138" }, Texts(frm, "txtHouseFee", "txtDeposit", "txtTenantName", "txtTenantPhone"));
             room.EditValue = "102";
@@ -96,11 +91,11 @@ namespace Avatar.Tests
         {
             TestEnv.Fresh();
             FrmEdit frm = Open();
-            C<CheckEdit>(frm, "chkSiSheWuRu").Checked = true;
+            Find<CheckEdit>(frm, "chkSiSheWuRu").Checked = true;
             Type(frm, "txtHouseFee", "1000.4", "txtElecLast", "1250", "txtElecPrice", "0.6", "txtElecThis", "1300");
             Assert.Equal(new[] { "50", "30.0", "1030" }, Texts(frm, "txtElecUse", "txtElecFee", "txtTotal"));
-            C<CheckEdit>(frm, "chkSiSheWuRu").Checked = false;
-            Assert.Equal(1030.4m, decimal.Parse(C<TextEdit>(frm, "txtTotal").Text));
+            Find<CheckEdit>(frm, "chkSiSheWuRu").Checked = false;
+            Assert.Equal(1030.4m, decimal.Parse(Find<TextEdit>(frm, "txtTotal").Text));
             Assert.False(IniHelper.GetBoolean("Main", "SiSheWuRu", true, null));
         }
 
@@ -110,8 +105,8 @@ namespace Avatar.Tests
             TestEnv.Fresh();
             AddRoom("101", 1200, 500);
             FrmEdit frm = Open();
-            C<GridLookUpEdit>(frm, "cbbRoomNo").EditValue = "101";
-            C<TextEdit>(frm, "txtTenantName").Text = "王五";
+            Find<GridLookUpEdit>(frm, "cbbRoomNo").EditValue = "101";
+            Find<TextEdit>(frm, "txtTenantName").Text = "王五";
             Assert.Contains("保存成功", Click(frm, "btnAdd"));
             DataRow r = Query("select * from tb_ReceiptMain").Rows.Cast<DataRow>().Single();
             foreach (DataColumn c in r.Table.Columns)
@@ -131,7 +126,7 @@ namespace Avatar.Tests
             FrmEdit frm = Open();
             for (int i = 1; i <= 9; i++)
                 Sql("insert into tb_ReceiptMain (Id, ReceiptNo) values (@p0, @p1)", i, i.ToString("000000"));
-            C<TextEdit>(frm, "txtHouseFee").Text = "100";
+            Find<TextEdit>(frm, "txtHouseFee").Text = "100";
             Click(frm, "btnAdd");
             Assert.Equal(1L, Query("select count(*) from tb_ReceiptMain where ReceiptNo = '000010' and HouseFee = 100").Rows[0][0]);
             Assert.Contains(AHelper.TRIAL, Click(frm, "btnAdd"));
@@ -200,7 +195,7 @@ namespace Avatar.Tests
         {
             TestEnv.Fresh();
             FrmEdit frm = Open();
-            TextEdit fee = C<TextEdit>(frm, "txtHouseFee"), deposit = C<TextEdit>(frm, "txtDeposit");
+            TextEdit fee = Find<TextEdit>(frm, "txtHouseFee"), deposit = Find<TextEdit>(frm, "txtDeposit");
             fee.Text = "12.5";
             Assert.Equal(new[] { false, false, true, true, true }, new[] { '3', '\b', '.', 'x', '-' }.Select(k => Refused(fee, 0, k)));
             deposit.Text = "500";

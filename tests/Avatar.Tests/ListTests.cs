@@ -10,6 +10,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using FastReport;
 using Xunit;
+using static Avatar.Tests.TestEnv;
 
 namespace Avatar.Tests
 {
@@ -32,7 +33,6 @@ namespace Avatar.Tests
             return DBHelper.GetDataTable(new StringBuilder("select * from tb_ReceiptMain where Id = @Id"), new SQLiteParameter("@Id", id)).Rows.Cast<DataRow>().FirstOrDefault();
         }
 
-        static T Find<T>(Control form, string name) where T : Control { return (T)form.Controls.Find(name, true)[0]; }
         static GridView View(Control form, string grid) { return (GridView)Find<GridControl>(form, grid).MainView; }
 
         static string Column(GridView view, string field) { return string.Join(",", Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, field))); }

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using Xunit;
+using static Avatar.Tests.TestEnv;
 
 namespace Avatar.Tests
 {
@@ -18,7 +19,7 @@ namespace Avatar.Tests
             BarItem power = main.barManager1.Items.Cast<BarItem>().First(i => i.Name == "barStcPower");
             Assert.Equal("当前用户:admin 用户权限:管理员", user.Caption + " " + power.Caption);
 
-            TestEnv.Invoke(main, "barBtnSwitchUser_ItemClick");
+            Invoke(main, "barBtnSwitchUser_ItemClick");
             Assert.Equal(DialogResult.Cancel, main.DialogResult);
             Assert.Single(Directory.GetFiles(AHelper.BACKUP_PATH, "*.db"));
         }

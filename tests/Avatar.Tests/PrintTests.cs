@@ -12,6 +12,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using FastReport;
 using Xunit;
+using static Avatar.Tests.TestEnv;
 
 namespace Avatar.Tests
 {
@@ -21,21 +22,6 @@ namespace Avatar.Tests
     public class PrintTests
     {
         #region 辅助
-        static void Sql(string sql)
-        {
-            Assert.True(DBHelper.Update(new StringBuilder(sql)));
-        }
-
-        static DataTable Query(string sql)
-        {
-            return DBHelper.GetDataTable(new StringBuilder(sql));
-        }
-
-        static T C<T>(Form frm, string name) where T : Control
-        {
-            return (T)frm.Controls.Find(name, true)[0];
-        }
-
         /// <summary>新的环境、一个房间、打开的主界面，开单界面已选房间 101，房客王五</summary>
         static FrmEdit OpenEditor()
         {
@@ -44,8 +30,8 @@ namespace Avatar.Tests
             Sql("insert into tb_Room (RoomNo, Unit, Price, Deposit) values ('101', '', 1200, 500); update tb_Company set Title = '幸福公寓'");
             TestEnv.OpenMain();
             FrmEdit frm = FrmEdit.Instance;
-            C<GridLookUpEdit>(frm, "cbbRoomNo").EditValue = "101";
-            C<TextEdit>(frm, "txtTenantName").Text = "王五";
+            Find<GridLookUpEdit>(frm, "cbbRoomNo").EditValue = "101";
+            Find<TextEdit>(frm, "txtTenantName").Text = "王五";
             return frm;
         }
 
@@ -74,7 +60,7 @@ namespace Avatar.Tests
         /// <summary>像用户那样打开按钮的模板菜单，点其中的一个模板</summary>
         static void ChooseTemplate(FrmEdit frm, string button, string title)
         {
-            DropDownButton btn = C<DropDownButton>(frm, button);
+            DropDownButton btn = Find<DropDownButton>(frm, button);
             btn.ShowDropDown();
             PopupMenu menu = (PopupMenu)btn.DropDownControl;
             menu.HidePopup();
@@ -99,7 +85,7 @@ namespace Avatar.Tests
         public void SaveAndPreview_PreviewShowsSavedReceipt()
         {
             FrmEdit frm = OpenEditor();
-            string page = Preview(() => C<SimpleButton>(frm, "btnAdd_Preview").PerformClick());
+            string page = Preview(() => Find<SimpleButton>(frm, "btnAdd_Preview").PerformClick());
             foreach (string s in new[] { "幸福公寓", "单据编号：000001", "房间号码：101", "房客姓名：王五", "1200", "500", "1700", "大写：壹仟柒佰元整" })
                 Assert.Contains(s, page);
             Assert.Equal(1L, Query("select count(*) from tb_ReceiptMain").Rows[0][0]);
@@ -109,7 +95,7 @@ namespace Avatar.Tests
         public void SaveAndPrint_WritesPrintedPage_WithoutPreview()
         {
             FrmEdit frm = OpenEditor();
-            Assert.Null(Preview(() => C<SimpleButton>(frm, "btnAdd_Print").PerformClick()));
+            Assert.Null(Preview(() => Find<SimpleButton>(frm, "btnAdd_Print").PerformClick()));
             string page = Printed();
             foreach (string s in new[] { "幸福公寓", "单据编号：000001", "房间号码：101", "房客姓名：王五", "1700", "大写：壹仟柒佰元整" })
                 Assert.Contains(s, page);
@@ -135,10 +121,10 @@ namespace Avatar.Tests
         public void EditThenChooseTemplate_SavesChangeAndPreviewsChangedReceipt()
         {
             FrmEdit frm = OpenEditor();
-            using (new ModalCloser()) C<SimpleButton>(frm, "btnAdd").PerformClick();
-            ((GridView)C<GridControl>(FrmList.Instance, "gcList").MainView).FocusedRowHandle = 0;
-            C<SimpleButton>(FrmList.Instance, "btnEdit").PerformClick();
-            C<TextEdit>(frm, "txtHouseFee").Text = "1500";
+            using (new ModalCloser()) Find<SimpleButton>(frm, "btnAdd").PerformClick();
+            ((GridView)Find<GridControl>(FrmList.Instance, "gcList").MainView).FocusedRowHandle = 0;
+            Find<SimpleButton>(FrmList.Instance, "btnEdit").PerformClick();
+            Find<TextEdit>(frm, "txtHouseFee").Text = "1500";
             string page = Preview(() => ChooseTemplate(frm, "btnEdit", "默认模板"));
             Assert.Equal(1500m, Convert.ToDecimal(Query("select HouseFee from tb_ReceiptMain").Rows[0][0]));
             Assert.Contains("2000", page);
@@ -153,8 +139,8 @@ namespace Avatar.Tests
             FrmTemplate tpl = new FrmTemplate { MdiParent = FrmMain.Instance };
             tpl.Show();
             TestEnv.Pump();
-            GridView view = (GridView)C<GridControl>(tpl, "gcTemplate").MainView;
-            PopupMenu menu = (PopupMenu)C<DropDownButton>(frm, "btnAdd_Print").DropDownControl;
+            GridView view = (GridView)Find<GridControl>(tpl, "gcTemplate").MainView;
+            PopupMenu menu = (PopupMenu)Find<DropDownButton>(frm, "btnAdd_Print").DropDownControl;
             Func<string> menuText = () => string.Join(",", menu.ItemLinks.Select(l => l.Item).Cast<BarCheckItem>().Select(i => i.Caption + (i.Checked ? "*" : "")).OrderBy(t => t, StringComparer.Ordinal));
             try
             {
@@ -169,11 +155,11 @@ namespace Avatar.Tests
 
                 int row = Enumerable.Range(0, view.RowCount).Single(i => view.GetRowCellValue(i, "Title").ToString() == title);
                 view.FocusedRowHandle = row;
-                C<SimpleButton>(tpl, "btnDefault").PerformClick();
+                Find<SimpleButton>(tpl, "btnDefault").PerformClick();
                 Assert.Equal(title, Defaults());
                 Assert.Equal(title + "*,默认模板", menuText());
 
-                using (new ModalCloser()) C<SimpleButton>(tpl, "btnDelete").PerformClick();
+                using (new ModalCloser()) Find<SimpleButton>(tpl, "btnDelete").PerformClick();
                 Assert.Equal(1, view.RowCount);
                 Assert.Equal("默认模板", menuText());
                 ReceiptMain.Id = "1";

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Avatar;
 using Xunit;
+using static Avatar.Tests.TestEnv;
 
 namespace Avatar.Tests
 {
@@ -11,19 +12,19 @@ namespace Avatar.Tests
     {
         private static string Password()
         {
-            return TestEnv.Query("select Password from tb_User where Username = 'admin'").Rows[0][0].ToString();
+            return Query("select Password from tb_User where Username = 'admin'").Rows[0][0].ToString();
         }
 
         private static ModalCloser ChangePassword(string oldPassword, string newPassword, string confirm)
         {
             FrmEditPassword frm = new FrmEditPassword();
             frm.Show();
-            TestEnv.Find<Control>(frm, "txtOldPassword").Text = oldPassword;
-            TestEnv.Find<Control>(frm, "txtNewPassword").Text = newPassword;
-            TestEnv.Find<Control>(frm, "txtConfirmPassword").Text = confirm;
+            Find<Control>(frm, "txtOldPassword").Text = oldPassword;
+            Find<Control>(frm, "txtNewPassword").Text = newPassword;
+            Find<Control>(frm, "txtConfirmPassword").Text = confirm;
             using (ModalCloser m = new ModalCloser())
             {
-                TestEnv.Find<Button>(frm, "btnSave").PerformClick();
+                Find<Button>(frm, "btnSave").PerformClick();
                 return m;
             }
         }
@@ -36,13 +37,13 @@ namespace Avatar.Tests
             FrmMain main = TestEnv.OpenMain();
             using (ModalCloser m = new ModalCloser())
             {
-                TestEnv.Invoke(main, "barBtnUser_ItemClick");
+                Invoke(main, "barBtnUser_ItemClick");
                 Assert.Contains("只有管理员才能使用该功能", m.All);
             }
             Assert.Null(Application.OpenForms.OfType<FrmUser>().FirstOrDefault());
 
             CurrentUser.Power = "管理员";
-            TestEnv.Invoke(main, "barBtnUser_ItemClick");
+            Invoke(main, "barBtnUser_ItemClick");
             Assert.NotNull(Application.OpenForms.OfType<FrmUser>().FirstOrDefault());
         }
 
@@ -55,9 +56,9 @@ namespace Avatar.Tests
             using (FrmLogin login = new FrmLogin())
             {
                 login.Show();
-                TestEnv.Find<Control>(login, "txtUsername").Text = "admin";
-                TestEnv.Find<Control>(login, "txtPassword").Text = "new-pw";
-                TestEnv.Find<Button>(login, "btnLogin").PerformClick();
+                Find<Control>(login, "txtUsername").Text = "admin";
+                Find<Control>(login, "txtPassword").Text = "new-pw";
+                Find<Button>(login, "btnLogin").PerformClick();
                 Assert.Equal(DialogResult.OK, login.DialogResult);
             }
         }
@@ -80,14 +81,14 @@ namespace Avatar.Tests
             FrmRegMachine frm = new FrmRegMachine();
             frm.Show();
             TestEnv.Pump();
-            Assert.Matches("^[0-9A-F]{4}(-[0-9A-F]{4}){3}$", TestEnv.Find<Control>(frm, "txtMachineCode").Text);
-            Assert.Equal(AHelper.TRIAL, TestEnv.Find<Control>(frm, "lblTrial").Text);
-            foreach (string code in new[] { "", "not base64!", Convert.ToBase64String(new byte[128]), TestEnv.Find<Control>(frm, "txtMachineCode").Text })
+            Assert.Matches("^[0-9A-F]{4}(-[0-9A-F]{4}){3}$", Find<Control>(frm, "txtMachineCode").Text);
+            Assert.Equal(AHelper.TRIAL, Find<Control>(frm, "lblTrial").Text);
+            foreach (string code in new[] { "", "not base64!", Convert.ToBase64String(new byte[128]), Find<Control>(frm, "txtMachineCode").Text })
             {
-                TestEnv.Find<Control>(frm, "txtRegCode").Text = code;
+                Find<Control>(frm, "txtRegCode").Text = code;
                 using (ModalCloser m = new ModalCloser())
                 {
-                    TestEnv.Find<Button>(frm, "btnReg").PerformClick();
+                    Find<Button>(frm, "btnReg").PerformClick();
                     Assert.Contains("注册码错误", m.Seen.Single());
                 }
             }
@@ -106,7 +107,7 @@ namespace Avatar.Tests
             string log = Path.Combine(TestEnv.Dir, "xdg-open.log");
             Environment.SetEnvironmentVariable("XDG_OPEN_LOG", log);
             Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
-            TestEnv.Invoke(new FrmMain(), "barBtnBackupPath_ItemClick");
+            Invoke(new FrmMain(), "barBtnBackupPath_ItemClick");
             TestEnv.Pump(() => File.Exists(log));
             Assert.True(Directory.Exists(AHelper.BACKUP_PATH));
             Assert.Equal(new[] { AHelper.BACKUP_PATH }, File.ReadAllLines(log));

@@ -66,6 +66,12 @@ namespace Avatar.Tests
             return DBHelper.GetDataTable(new StringBuilder(sql));
         }
 
+        /// <summary>执行 SQL，参数依次为 @p0、@p1……</summary>
+        public static void Sql(string sql, params object[] values)
+        {
+            Xunit.Assert.True(DBHelper.Update(new StringBuilder(sql), values.Select((v, i) => new System.Data.SQLite.SQLiteParameter("@p" + i, v)).ToArray()));
+        }
+
         /// <summary>处理消息直到 done 为真或超时（计时器、Load 等在这里运行）</summary>
         public static void Pump(Func<bool> done = null, int ms = 300)
         {
