@@ -34,7 +34,7 @@ namespace Avatar
             else if (e.KeyChar == '.')
                 e.Handled = rest.Contains(".");
             else if (e.KeyChar == '-')
-                e.Handled = !(atStart && rest != "" && (edit.Name == "txtDeposit" || edit.Name == "txtTotal"));
+                e.Handled = !(atStart && (edit.Name == "txtDeposit" || edit.Name == "txtTotal"));
             else
                 e.Handled = true;
         }

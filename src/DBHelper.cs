@@ -82,9 +82,7 @@ namespace Avatar
         /// </summary>
         public static void BackupSQLite()
         {
-            if (!File.Exists(DB_FILE)) return;
-            if (!Directory.Exists(AHelper.BACKUP_PATH))
-                Directory.CreateDirectory(AHelper.BACKUP_PATH);
+            Directory.CreateDirectory(AHelper.BACKUP_PATH);
             File.Copy(DB_FILE, Path.Combine(AHelper.BACKUP_PATH, "Avatar_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".db"), true);
         }
         #endregion

@@ -1,5 +1,3 @@
-using DevExpress.XtraEditors;
-
 namespace Avatar
 {
     /// <summary>
@@ -10,11 +8,6 @@ namespace Avatar
         public FrmPaytype()
             : base("收款方式", "tb_Paytype", new[] { "Content" }, new[] { "收款方式" })
         {
-        }
-
-        protected override void AfterSave()
-        {
-            InitEditorBox<CheckedComboBoxEdit>("cbbPaytype", edit => CBoxEditHelper.InitCheckedComboBoxEdit(edit, "tb_Paytype", "Content", false));
         }
     }
 }

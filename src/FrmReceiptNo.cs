@@ -78,9 +78,8 @@ namespace Avatar
                 return;
             lblNext.Text = ReceiptNoHelper.GetReceiptNo();
             // 修改单据时编号锁定，不替换
-            FrmEdit editor = FrmEdit.Instance;
-            if (editor != null && !editor.IsDisposed && editor.lblReceiptNo.Enabled)
-                editor.lblReceiptNo.Text = lblNext.Text;
+            if (FrmEdit.Instance.lblReceiptNo.Enabled)
+                FrmEdit.Instance.lblReceiptNo.Text = lblNext.Text;
             MT.Ok("保存成功");
         }
         #endregion

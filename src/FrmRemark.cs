@@ -1,5 +1,3 @@
-using DevExpress.XtraEditors;
-
 namespace Avatar
 {
     /// <summary>
@@ -10,11 +8,6 @@ namespace Avatar
         public FrmRemark()
             : base("备注", "tb_Remark", new[] { "Content" }, new[] { "备注" })
         {
-        }
-
-        protected override void AfterSave()
-        {
-            InitEditorBox<ComboBoxEdit>("cbbMainRemark", edit => CBoxEditHelper.InitComboBoxEdit(edit, "tb_Remark", false, -1));
         }
     }
 }

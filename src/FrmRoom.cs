@@ -12,7 +12,7 @@ namespace Avatar
 
         protected override void AfterSave()
         {
-            Editor?.InitRoomData();
+            FrmEdit.Instance.InitRoomData();
         }
     }
 }

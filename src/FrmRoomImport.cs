@@ -131,14 +131,16 @@ namespace Avatar
                     ps.Add(new SQLiteParameter("@" + field + added, row[field]));
                 added++;
             }
-            if (added > 0 && !DBHelper.Insert(strSql, ps.ToArray()))
-                return;
+            if (added > 0)
+            {
+                if (!DBHelper.Insert(strSql, ps.ToArray()))
+                    return;
+                FrmEdit.Instance.InitRoomData();
+            }
             string msg = "导入完成：新增 " + added + " 个房间，已存在 " + existed + " 个";
             if (badLines.Count > 0)
                 msg += "\r\n以下行格式不正确，未导入：\r\n" + string.Join("\r\n", badLines);
             MT.Ok(msg);
-            if (added > 0 && FrmEdit.Instance != null && !FrmEdit.Instance.IsDisposed)
-                FrmEdit.Instance.InitRoomData();
         }
         #endregion
     }

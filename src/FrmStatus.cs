@@ -12,8 +12,7 @@ namespace Avatar
 
         protected override void AfterSave()
         {
-            if (Editor != null)
-                ReceiptHelper.InitStatus(Editor.cbbStatus, Editor.cbbStatus.Text);
+            ReceiptHelper.InitStatus(FrmEdit.Instance.cbbStatus, FrmEdit.Instance.cbbStatus.Text);
         }
     }
 }

@@ -17,13 +17,13 @@ namespace Avatar
     public class FrmTableEdit : XtraForm
     {
         #region 控件
-        protected PanelControl pnlTop;
-        protected SimpleButton btnAdd;
-        protected SimpleButton btnDelete;
-        protected SimpleButton btnSave;
-        protected SimpleButton btnRefresh;
-        protected GridControl gridControl1;
-        protected GridView gridView1;
+        private PanelControl pnlTop;
+        private SimpleButton btnAdd;
+        private SimpleButton btnDelete;
+        private SimpleButton btnSave;
+        private SimpleButton btnRefresh;
+        private GridControl gridControl1;
+        private GridView gridView1;
         #endregion
 
         #region 自定义变量
@@ -60,7 +60,7 @@ namespace Avatar
             btnDelete.Click += new EventHandler(btnDelete_Click);
             btnSave.Click += new EventHandler(btnSave_Click);
             btnRefresh.Click += new EventHandler(btnRefresh_Click);
-            Load += new EventHandler(FrmTableEdit_Load);
+            Load += new EventHandler(btnRefresh_Click);
             Controls.Add(gridControl1);
             Controls.Add(pnlTop);
             ClientSize = new Size(800, 500);
@@ -68,7 +68,7 @@ namespace Avatar
         #endregion
 
         #region 方法
-        protected void BindData()
+        private void BindData()
         {
             dtData = DBHelper.GetDataTable(new StringBuilder("select Id, " + string.Join(", ", fields) + " from " + tableName + " order by Id"));
             gridControl1.DataSource = dtData;
@@ -88,34 +88,9 @@ namespace Avatar
         protected virtual void AfterSave()
         {
         }
-
-        /// <summary>
-        /// 打开着的开单界面
-        /// </summary>
-        protected static FrmEdit Editor
-        {
-            get { return FrmEdit.Instance != null && !FrmEdit.Instance.IsDisposed ? FrmEdit.Instance : null; }
-        }
-
-        /// <summary>
-        /// 重新填充开单界面的下拉框，保留其中已选的内容
-        /// </summary>
-        protected static void InitEditorBox<T>(string name, Action<T> init) where T : Control
-        {
-            if (Editor == null) return;
-            T edit = (T)Editor.Controls.Find(name, true)[0];
-            string text = edit.Text;
-            init(edit);
-            edit.Text = text;
-        }
         #endregion
 
         #region 事件
-        private void FrmTableEdit_Load(object sender, EventArgs e)
-        {
-            BindData();
-        }
-
         private void btnAdd_Click(object sender, EventArgs e)
         {
             gridView1.AddNewRow();

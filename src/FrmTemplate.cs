@@ -66,11 +66,12 @@ namespace Avatar
         /// <summary>
         /// 执行 sql 后刷新列表和开单界面的模板菜单
         /// </summary>
-        private void Execute(string sql, params SQLiteParameter[] ps)
+        private bool Execute(string sql, params SQLiteParameter[] ps)
         {
-            if (!DBHelper.Update(new StringBuilder(sql), ps)) return;
+            if (!DBHelper.Update(new StringBuilder(sql), ps)) return false;
             BindTemplate();
-            FrmEdit.Instance?.InitPopupTemplate();
+            FrmEdit.Instance.InitPopupTemplate();
+            return true;
         }
 
         /// <summary>
@@ -113,7 +114,8 @@ namespace Avatar
         {
             DataRow row = FocusedRow();
             if (row == null || !MT.Ask("确定要删除模板【" + row["Title"] + "】吗？")) return;
-            Execute(" delete from tb_Template where Id = @Id ", new SQLiteParameter("@Id", row["Id"]));
+            if (Execute(" delete from tb_Template where Id = @Id ", new SQLiteParameter("@Id", row["Id"])))
+                File.Delete(Path.Combine(AHelper.APP_PATH, "Templates", row["FileName"].ToString()));
         }
 
         private void btnDefault_Click(object sender, EventArgs e)

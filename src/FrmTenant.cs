@@ -13,7 +13,7 @@ namespace Avatar
 
         protected override void AfterSave()
         {
-            Editor?.InitRoomData();
+            FrmEdit.Instance.InitRoomData();
         }
     }
 }

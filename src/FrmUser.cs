@@ -21,10 +21,5 @@ namespace Avatar
                 return "用户名“" + row["Username"] + "”重复";
             return base.CheckRow(row);
         }
-
-        protected override void AfterSave()
-        {
-            InitEditorBox<DevExpress.XtraEditors.ComboBoxEdit>("cbbPayee", edit => CBoxEditHelper.InitComboBoxEdit(edit, "tb_User", "Username", false, -1));
-        }
     }
 }

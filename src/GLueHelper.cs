@@ -12,7 +12,6 @@ namespace Avatar
         public static void InitColumn(GridLookUpEdit edit, string[] fields, string[] captions, bool columnAutoWidth)
         {
             GridView view = edit.Properties.PopupView;
-            view.Columns.Clear();
             for (int i = 0; i < fields.Length; i++)
                 view.Columns.AddVisible(fields[i], captions[i]);
             view.OptionsView.ColumnAutoWidth = columnAutoWidth;

@@ -5,7 +5,6 @@ namespace Avatar
     public static class GuidHelper
     {
         private static long last;
-        private static readonly object locker = new object();
 
         #region NewGuid 新的数字主键
         /// <summary>
@@ -13,11 +12,8 @@ namespace Avatar
         /// </summary>
         public static string NewGuid(bool digitsOnly)
         {
-            lock (locker)
-            {
-                last = Math.Max(long.Parse(DateTime.Now.ToString("yyyyMMddHHmmssfff")) * 10, last + 1);
-                return last.ToString();
-            }
+            last = Math.Max(long.Parse(DateTime.Now.ToString("yyyyMMddHHmmssfff")) * 10, last + 1);
+            return last.ToString();
         }
         #endregion
     }

@@ -46,7 +46,7 @@ namespace Avatar
                     zero = false;
                     s += DIGITS[d] + UNITS[pos % 4];
                 }
-                if (pos % 4 == 0 && pos > 0 && (value / (long)Math.Pow(10, pos)) % 10000 != 0)
+                if (pos == 8 || pos % 4 == 0 && pos > 0 && (value / (long)Math.Pow(10, pos)) % 10000 != 0)
                     s += GROUPS[pos / 4];
             }
             return s;

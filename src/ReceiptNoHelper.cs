@@ -26,7 +26,7 @@ namespace Avatar
             {
                 string rest = row["ReceiptNo"].ToString().Substring(head.Length);
                 long n;
-                if (rest != "" && rest.All(char.IsDigit) && long.TryParse(rest, out n) && n > serial)
+                if (rest.All(char.IsDigit) && long.TryParse(rest, out n) && n > serial)
                     serial = n;
             }
             return head + (serial + 1).ToString().PadLeft(Convert.ToInt32(rule["Digits"]), '0');

@@ -20,13 +20,13 @@ namespace Avatar
                 return;
             }
             DataTable dtMain = DBHelper.GetDataTable(new StringBuilder("select * from tb_ReceiptMain where Id = @Id"), new SQLiteParameter("@Id", ReceiptMain.Id));
-            DataTable dtCompany = DBHelper.GetDataTable(new StringBuilder("select Title from tb_Company order by Id limit 1"));
+            DataTable dtCompany = DBHelper.GetDataTable(new StringBuilder("select Title from tb_Company"));
 
             using (Report report = new Report())
             {
                 report.Load(Path.Combine(AHelper.APP_PATH, "Templates", dtTemplate.Rows[0]["FileName"].ToString()));
                 report.RegisterData(dtMain, "ReceiptMain");
-                report.SetParameterValue("Company", dtCompany.Rows.Count == 0 ? "" : dtCompany.Rows[0]["Title"].ToString());
+                report.SetParameterValue("Company", dtCompany.Rows[0]["Title"].ToString());
                 report.Prepare();
                 if (ALLHelper.IsPreview)
                     report.Show();

@@ -12,43 +12,38 @@ using DevExpress.LookAndFeel;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
-    public enum BarButtonStyle { Default, DropDown, Check, CheckDropDown }
-    public enum BarCanDockStyle { None = 0, Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
-    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
-    public enum BarItemLinkAlignment { Default, Left, Right }
-    public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
+    public enum BarItemVisibility { Always, Never }
+    public enum BarButtonStyle { Default, DropDown }
+    public enum BarCanDockStyle { Bottom }
+    public enum BarDockStyle { Top, Bottom }
+    public enum BarItemLinkAlignment { Left }
+    public enum BarItemPaintStyle { CaptionGlyph }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+        internal ItemClickEventArgs(BarItem item) { Item = item; }
         public BarItem Item { get; }
-        public BarItemLink Link { get; }
     }
 
     public class BarItemLink
     {
         internal BarItemLink(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
         public BarItem Item { get; }
-        public bool BeginGroup { get; set; }
-    }
-    public class BarItemLinkCollection : List<BarItemLink>
-    {
-        public BarItemLink Add(BarItem item) { var l = new BarItemLink(item, false); base.Add(l); return l; }
+        internal bool BeginGroup { get; }
     }
     public class LinkPersistInfo
     {
         public LinkPersistInfo(BarItem item) : this(item, false) { }
         public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
-        public BarItem Item { get; }
-        public bool BeginGroup { get; }
+        internal BarItem Item { get; }
+        internal bool BeginGroup { get; }
     }
     /// <summary>The designer's way of adding links: AddRange puts them into ItemLinks.</summary>
     public class LinksInfo
     {
-        readonly BarItemLinkCollection links;
-        internal LinksInfo(BarItemLinkCollection l) { links = l; }
+        readonly List<BarItemLink> links;
+        internal LinksInfo(List<BarItemLink> l) { links = l; }
         public void AddRange(LinkPersistInfo[] infos) { foreach (var i in infos) links.Add(new BarItemLink(i.Item, i.BeginGroup)); }
     }
 
@@ -80,10 +75,8 @@ namespace DevExpress.XtraBars
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public BarItemAppearances ItemAppearance { get; }
         public SuperToolTip SuperTip { get; set; }
-        public BarManager Manager { get; set; }
         public event ItemClickEventHandler ItemClick;
-        public void PerformClick() => OnClick(null);
-        protected virtual void OnClick(BarItemLink link) => ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
+        public void PerformClick() => ItemClick?.Invoke(this, new ItemClickEventArgs(this));
 
         protected void Update()
         {
@@ -94,19 +87,19 @@ namespace DevExpress.XtraBars
         {
             t.Text = caption;
             t.Enabled = enabled;
-            t.Available = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
+            t.Available = visibility != BarItemVisibility.Never;
             var a = ItemAppearance.Normal;
             if (!a.ForeColor.IsEmpty) t.ForeColor = a.ForeColor;
             if (a.Font != null) t.Font = a.Font;
             t.ToolTipText = SuperTip?.ToString() ?? Hint;
         }
         /// <summary>Makes a strip item for this command (a menu entry, or a label in a status strip).</summary>
-        internal ToolStripItem CreateStripItem(bool status, BarItemLink link)
+        internal ToolStripItem CreateStripItem(bool status)
         {
             var t = status ? (ToolStripItem)new ToolStripStatusLabel { IsLink = this is BarButtonItem, LinkBehavior = LinkBehavior.HoverUnderline, LinkColor = SystemColors.ControlText }
                            : CreateMenuItem();
             t.Image = ImageOptions.Image;
-            t.Click += (s, e) => { if (!(t is ToolStripMenuItem m && m.HasDropDownItems && this is BarButtonItem)) OnClick(link); };
+            t.Click += (s, e) => { if (!(t is ToolStripMenuItem m && m.HasDropDownItems && this is BarButtonItem)) PerformClick(); };
             shown.Add(t);
             UpdateItem(t);
             return t;
@@ -119,7 +112,7 @@ namespace DevExpress.XtraBars
             {
                 if (l.Item == null) continue;
                 if (l.BeginGroup && into.Count > 0) into.Add(status ? (ToolStripItem)new ToolStripStatusLabel("|") : new ToolStripSeparator());
-                into.Add(l.Item.CreateStripItem(status, l));
+                into.Add(l.Item.CreateStripItem(status));
             }
         }
     }
@@ -145,12 +138,7 @@ namespace DevExpress.XtraBars
     public class BarCheckItem : BarItem
     {
         bool isChecked;
-        public event ItemClickEventHandler CheckedChanged;
-        public bool Checked
-        {
-            get => isChecked;
-            set { if (isChecked == value) return; isChecked = value; Update(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); }
-        }
+        public bool Checked { get => isChecked; set { isChecked = value; Update(); } }
         protected override void UpdateItem(ToolStripItem t) { base.UpdateItem(t); if (t is ToolStripMenuItem m) m.Checked = isChecked; }
     }
 
@@ -190,18 +178,9 @@ namespace DevExpress.XtraBars
         public int DockCol { get; set; }
         public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; }
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        internal List<BarItemLink> ItemLinks { get; } = new List<BarItemLink>();
         public LinksInfo LinksPersistInfo { get; }
         public OptionsBar OptionsBar { get; } = new OptionsBar();
-        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-    }
-
-    public class BarItems : List<BarItem>
-    {
-        readonly BarManager owner;
-        internal BarItems(BarManager m) { owner = m; }
-        public new void Add(BarItem item) { if (item.Manager == null) item.Manager = owner; base.Add(item); }
-        public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
     }
 
     public class BarManager : Component, ISupportInitialize
@@ -209,17 +188,16 @@ namespace DevExpress.XtraBars
         MenuStrip menu;
         StatusStrip status;
         Control form;
-        public BarManager() { Items = new BarItems(this); }
-        public BarManager(IContainer container) : this() { container?.Add(this); }
+        public BarManager() { }
+        public BarManager(IContainer container) { container.Add(this); }
         public List<Bar> Bars { get; } = new List<Bar>();
         public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
-        public BarItems Items { get; }
+        public List<BarItem> Items { get; } = new List<BarItem>();
         public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
         public int MaxItemId { get; set; }
         public bool AllowCustomization { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
-        public bool AllowShowToolbarsPopup { get; set; } = true;
         public Control Form
         {
             get => form;
@@ -262,9 +240,8 @@ namespace DevExpress.XtraBars
     public class PopupMenu : Component, ISupportInitialize
     {
         ContextMenuStrip strip;
-        public PopupMenu() { LinksPersistInfo = new LinksInfo(ItemLinks); }
-        public PopupMenu(IContainer container) : this() { container?.Add(this); }
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public PopupMenu(IContainer container) { LinksPersistInfo = new LinksInfo(ItemLinks); container.Add(this); }
+        public List<BarItemLink> ItemLinks { get; } = new List<BarItemLink>();
         public LinksInfo LinksPersistInfo { get; }
         public BarManager Manager { get; set; }
         public string Name { get; set; }
@@ -278,7 +255,9 @@ namespace DevExpress.XtraBars
         public BarItemLink AddItem(BarItem item)
         {
             if (Manager != null && !Manager.Items.Contains(item)) Manager.Items.Add(item);
-            return ItemLinks.Add(item);
+            var link = new BarItemLink(item, false);
+            ItemLinks.Add(link);
+            return link;
         }
 
         internal void FillMenu(ToolStripItemCollection into)
@@ -292,7 +271,7 @@ namespace DevExpress.XtraBars
             BarItem.Fill(into, ItemLinks, false);
         }
 
-        public void ShowPopup(Point screenPoint)
+        internal void ShowPopup(Point screenPoint)
         {
             HidePopup();
             strip = strip ?? new ContextMenuStrip();
@@ -302,6 +281,5 @@ namespace DevExpress.XtraBars
         }
         public void HidePopup() { if (strip != null && !strip.IsDisposed) strip.Close(); }
         protected override void Dispose(bool disposing) { if (disposing) strip?.Dispose(); base.Dispose(disposing); }
-        public bool Visible => strip != null && !strip.IsDisposed && strip.Visible;
     }
 }

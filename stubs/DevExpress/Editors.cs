@@ -15,16 +15,13 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, DropDown, Plus, Minus, Delete, OK, Clear, Search }
-    public enum BorderStyles { NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003, Default }
-    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+    public enum ButtonPredefines { Combo }
+    public enum BorderStyles { Simple }
+    /// <summary>The editors draw their own arrow, so a button holds nothing.</summary>
     public class EditorButton
     {
-        public EditorButton() { }
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public ButtonPredefines Kind { get; set; }
+        public EditorButton(ButtonPredefines kind) { }
     }
-    public class EditorButtonCollection : List<EditorButton> { }
 }
 
 namespace DevExpress.XtraEditors.Repository
@@ -36,17 +33,15 @@ namespace DevExpress.XtraEditors.Repository
         internal event Action Changed;
         internal void Raise() => Changed?.Invoke();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+        public List<EditorButton> Buttons { get; } = new List<EditorButton>();
         public string NullText { get; set; } = "";
         public void BeginInit() { }
         public void EndInit() { }
     }
     public class RepositoryItemTextEdit : RepositoryItem
     {
-        TextEditStyles style;
         bool readOnly;
         char password;
-        public TextEditStyles TextEditStyle { get => style; set { style = value; Raise(); } }
         public bool ReadOnly { get => readOnly; set { readOnly = value; Raise(); } }
         public char PasswordChar { get => password; set { password = value; Raise(); } }
     }
@@ -55,43 +50,28 @@ namespace DevExpress.XtraEditors.Repository
         string caption = "";
         public string Caption { get => caption; set { caption = value; Raise(); } }
     }
-    public class ComboBoxItemCollection : Collection<object>
-    {
-        public void AddRange(IEnumerable<object> items) { foreach (var i in items) Add(i); }
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
-    }
     public class RepositoryItemComboBox : RepositoryItemTextEdit
     {
-        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+        public Collection<object> Items { get; } = new Collection<object>();
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
     }
     public class CheckedListBoxItem
     {
-        public CheckedListBoxItem() { }
-        public CheckedListBoxItem(object value, string description = null, CheckState state = CheckState.Unchecked)
-        { Value = value; Description = description; CheckState = state; }
-        public object Value { get; set; }
-        public string Description { get; set; }
-        public CheckState CheckState { get; set; }
-        public override string ToString() => Description ?? Value?.ToString() ?? "";
+        readonly object value;
+        internal CheckedListBoxItem(object value) { this.value = value; }
+        internal CheckState CheckState { get; set; }
+        public override string ToString() => value?.ToString() ?? "";
     }
     public class CheckedListBoxItemCollection : Collection<CheckedListBoxItem>
     {
-        internal Action<CheckedListBoxItem> Added;
-        public void Add(object value) => Put(value as CheckedListBoxItem ?? new CheckedListBoxItem(value));
-        void Put(CheckedListBoxItem i) => InsertItem(Count, i);
-        public void Add(object value, bool isChecked) => Put(new CheckedListBoxItem(value, null, isChecked ? CheckState.Checked : CheckState.Unchecked));
-        public void Add(object value, string description) => Put(new CheckedListBoxItem(value, description));
-        public void AddRange(IEnumerable<object> values) { foreach (var v in values) Add(v); }
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
-        protected override void InsertItem(int index, CheckedListBoxItem item) { base.InsertItem(index, item); Added?.Invoke(item); }
+        internal Action Changed;
+        public void Add(object value) => base.Add(new CheckedListBoxItem(value));
+        protected override void InsertItem(int index, CheckedListBoxItem item) { base.InsertItem(index, item); Changed?.Invoke(); }
+        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
     }
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemTextEdit
     {
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
-        public char SeparatorChar { get; set; } = ',';
     }
     public class RepositoryItemDateEdit : RepositoryItemTextEdit
     {
@@ -99,7 +79,6 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public RepositoryItem CalendarTimeProperties { get; } = new RepositoryItem();
     }
-    public class RepositoryItemTimeEdit : RepositoryItemDateEdit { }
     public class RepositoryItemGridLookUpEdit : RepositoryItemTextEdit
     {
         object ds;
@@ -107,8 +86,6 @@ namespace DevExpress.XtraEditors.Repository
         public string ValueMember { get; set; }
         public string DisplayMember { get; set; }
         public DevExpress.XtraGrid.Views.Grid.GridView PopupView { get; set; } = new DevExpress.XtraGrid.Views.Grid.GridView();
-        public DevExpress.XtraGrid.Views.Grid.GridView View => PopupView;
-        public Size PopupFormSize { get; set; } = new Size(600, 300);
     }
 }
 
@@ -117,11 +94,7 @@ namespace DevExpress.XtraEditors
     public class XtraForm : Form { }
 
     public delegate void ShowDropDownControlEventHandler(object sender, ShowDropDownControlEventArgs e);
-    public class ShowDropDownControlEventArgs : EventArgs
-    {
-        public ShowDropDownControlEventArgs(object control) { DropDownControl = control; }
-        public object DropDownControl { get; set; }
-    }
+    public class ShowDropDownControlEventArgs : EventArgs { }
 
     /// <summary>Common part of the editors: hosts one inner control and passes its events on.</summary>
     public class BaseEdit : Control
@@ -138,19 +111,13 @@ namespace DevExpress.XtraEditors
             c.Dock = DockStyle.Fill;
             Controls.Add(c);
             c.KeyPress += (s, e) => OnKeyPress(e);
-            c.KeyDown += (s, e) => OnKeyDown(e);
-            c.KeyUp += (s, e) => OnKeyUp(e);
             c.Click += (s, e) => OnClick(e);
-            c.DoubleClick += (s, e) => OnDoubleClick(e);
-            c.GotFocus += (s, e) => OnGotFocus(e);
-            c.LostFocus += (s, e) => OnLostFocus(e);
             c.Leave += (s, e) => OnInnerLeave();
             p.Changed += ApplyProperties;
         }
         protected virtual void OnInnerLeave() { }
         protected override void OnCreateControl() { base.OnCreateControl(); ApplyProperties(); }
         protected virtual void ApplyProperties() => props.Appearance.ApplyTo(inner);
-        protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (inner != null && !inner.Focused && inner.CanFocus) inner.Focus(); }
 
         public object StyleController { get; set; }
@@ -181,7 +148,7 @@ namespace DevExpress.XtraEditors
         protected override void ApplyProperties()
         {
             base.ApplyProperties();
-            box.ReadOnly = Properties.TextEditStyle != TextEditStyles.Standard || Properties.ReadOnly || ForceReadOnly;
+            box.ReadOnly = Properties.ReadOnly || ForceReadOnly;
             box.PasswordChar = Properties.PasswordChar;
             if (ForceReadOnly && props.Appearance.BackColor.IsEmpty) box.BackColor = SystemColors.Window;
         }
@@ -212,7 +179,7 @@ namespace DevExpress.XtraEditors
             box.KeyDown += (s, e) => { if (e.Alt && e.KeyCode == Keys.Down || e.KeyCode == Keys.F4) ShowPopup(); };
         }
         protected abstract Control CreatePopupContent();
-        public void ShowPopup()
+        void ShowPopup()
         {
             if (!Enabled) return;
             ClosePopup();
@@ -239,7 +206,7 @@ namespace DevExpress.XtraEditors
             if ((m.Msg == 0x201 || m.Msg == 0x204) && drop != null && !drop.Bounds.Contains(Cursor.Position)) ClosePopup();
             return false;
         }
-        public void ClosePopup()
+        protected void ClosePopup()
         {
             Application.RemoveMessageFilter(this);
             var d = drop;
@@ -251,17 +218,13 @@ namespace DevExpress.XtraEditors
 
     public class ComboBoxEdit : PopupBaseEdit
     {
-        public ComboBoxEdit() : this(new RepositoryItemComboBox()) { }
-        protected ComboBoxEdit(RepositoryItemComboBox p) : base(p) { }
+        public ComboBoxEdit() : base(new RepositoryItemComboBox()) { }
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)props;
-        public event EventHandler SelectedIndexChanged;
         public int SelectedIndex
         {
             get { for (int i = 0; i < Properties.Items.Count; i++) if (Properties.Items[i]?.ToString() == Text) return i; return -1; }
             set { Text = value >= 0 && value < Properties.Items.Count ? Properties.Items[value]?.ToString() : ""; }
         }
-        public object SelectedItem { get { int i = SelectedIndex; return i < 0 ? null : Properties.Items[i]; } set => Text = value?.ToString(); }
-        protected override void OnBoxTextChanged() { base.OnBoxTextChanged(); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); }
         protected override Control CreatePopupContent()
         {
             var list = new ListBox { Width = Math.Max(Width, 120), IntegralHeight = false, BorderStyle = BorderStyle.None };
@@ -279,11 +242,9 @@ namespace DevExpress.XtraEditors
 
     public class CheckedComboBoxEdit : PopupBaseEdit
     {
-        List<string> pending = new List<string>();
-        public CheckedComboBoxEdit() : base(new RepositoryItemCheckedComboBoxEdit())
-        {
-            Properties.Items.Added = i => { if (pending.Contains(i.ToString().Trim())) i.CheckState = CheckState.Checked; Show(); };
-        }
+        // The names last set or checked; items added later are checked by them.
+        List<string> names = new List<string>();
+        public CheckedComboBoxEdit() : base(new RepositoryItemCheckedComboBoxEdit()) { Properties.Items.Changed = CheckNamed; }
         public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)props;
         protected override bool ForceReadOnly => true;
         /// <summary>The checked items joined with ", "; setting it checks the items named in it.</summary>
@@ -292,14 +253,16 @@ namespace DevExpress.XtraEditors
             get => box.Text;
             set
             {
-                pending = (value ?? "").Split(Properties.SeparatorChar).Select(s => s.Trim()).Where(s => s != "").ToList();
-                foreach (var i in Properties.Items) i.CheckState = pending.Contains(i.ToString().Trim()) ? CheckState.Checked : CheckState.Unchecked;
-                Show();
+                names = (value ?? "").Split(',').Select(s => s.Trim()).Where(s => s != "").ToList();
+                CheckNamed();
             }
         }
-        void Show() => box.Text = string.Join(Properties.SeparatorChar + " ", Properties.Items.Where(i => i.CheckState == CheckState.Checked));
-        public void CheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Checked; Show(); }
-        public void SetEditValue(object value) => Text = value?.ToString();
+        void CheckNamed()
+        {
+            foreach (var i in Properties.Items) i.CheckState = names.Contains(i.ToString().Trim()) ? CheckState.Checked : CheckState.Unchecked;
+            ShowChecked();
+        }
+        void ShowChecked() => box.Text = string.Join(", ", Properties.Items.Where(i => i.CheckState == CheckState.Checked));
         protected override Control CreatePopupContent()
         {
             var list = new CheckedListBox { Width = Math.Max(Width, 120), CheckOnClick = true, IntegralHeight = false, BorderStyle = BorderStyle.None, Font = box.Font };
@@ -308,8 +271,8 @@ namespace DevExpress.XtraEditors
             list.ItemCheck += (s, e) =>
             {
                 Properties.Items[e.Index].CheckState = e.NewValue;
-                Show();
-                pending = Properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => i.ToString().Trim()).ToList();
+                ShowChecked();
+                names = Properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => i.ToString().Trim()).ToList();
             };
             return list;
         }
@@ -318,8 +281,7 @@ namespace DevExpress.XtraEditors
     public class DateEdit : PopupBaseEdit
     {
         DateTime? value;
-        public DateEdit() : this(new RepositoryItemDateEdit()) { }
-        protected DateEdit(RepositoryItemDateEdit p) : base(p) { }
+        public DateEdit() : base(new RepositoryItemDateEdit()) { }
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)props;
         protected virtual string DefaultFormat => "yyyy-MM-dd";
         string Format => string.IsNullOrEmpty(Properties.DisplayFormat.FormatString) ? DefaultFormat : Properties.DisplayFormat.FormatString;
@@ -368,8 +330,7 @@ namespace DevExpress.XtraEditors
 
     public class TimeEdit : DateEdit
     {
-        public TimeEdit() : base(new RepositoryItemTimeEdit()) { arrow.Visible = false; }
-        public new RepositoryItemTimeEdit Properties => (RepositoryItemTimeEdit)props;
+        public TimeEdit() { arrow.Visible = false; }
         protected override string DefaultFormat => "HH:mm:ss";
         public DateTime Time { get => DateTime; set => DateTime = value; }
         protected override Control CreatePopupContent() => null;
@@ -395,7 +356,6 @@ namespace DevExpress.XtraEditors
         public override string Text { get => box.Text; set => Select(string.IsNullOrEmpty(value) ? null : value, true); }
         /// <summary>The picked row (a DataRowView), or null.</summary>
         public object GetSelectedDataRow() => row;
-        public object GetRowByKeyValue(object key) => Find(key);
 
         DataRowView Find(object key)
         {
@@ -420,7 +380,7 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreatePopupContent()
         {
-            var grid = new DevExpress.XtraGrid.GridControl { Size = Properties.PopupFormSize, PopupMode = true };
+            var grid = new DevExpress.XtraGrid.GridControl { Size = new Size(600, 300), PopupMode = true };
             grid.MainView = Properties.PopupView;
             grid.DataSource = Rows;
             Properties.Appearance.ApplyTo(grid);
@@ -450,9 +410,7 @@ namespace DevExpress.XtraEditors
         protected override void ApplyProperties() { base.ApplyProperties(); check.Text = Properties.Caption; }
         public event EventHandler CheckedChanged;
         public bool Checked { get => check.Checked; set => check.Checked = value; }
-        public CheckState CheckState { get => check.CheckState; set => check.CheckState = value; }
         public override object EditValue { get => check.Checked; set => check.Checked = value is bool b ? b : value != null && value.ToString() == "True"; }
-        public override string Text { get => check.Text; set => Properties.Caption = value; }
     }
 
     public class LabelControl : Label
@@ -482,8 +440,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class ImageOptions { public Image Image { get; set; } public Image LargeImage { get; set; } }
-
     public class SimpleButton : Button
     {
         public SimpleButton()
@@ -491,7 +447,7 @@ namespace DevExpress.XtraEditors
             Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
             ImageOptions = new ButtonImageOptions(this);
         }
-        public new AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public ButtonImageOptions ImageOptions { get; }
         public object StyleController { get; set; }
         public class ButtonImageOptions
@@ -522,7 +478,7 @@ namespace DevExpress.XtraEditors
         }
         public void ShowDropDown()
         {
-            ShowDropDownControl?.Invoke(this, new ShowDropDownControlEventArgs(DropDownControl));
+            ShowDropDownControl?.Invoke(this, new ShowDropDownControlEventArgs());
             (DropDownControl as DevExpress.XtraBars.PopupMenu)?.ShowPopup(PointToScreen(new Point(0, Height)));
         }
         protected override void OnPaint(PaintEventArgs e)
@@ -539,12 +495,8 @@ namespace DevExpress.XtraEditors
 
     public class PanelControl : Panel, ISupportInitialize
     {
-        BorderStyles border = BorderStyles.Default;
-        public new BorderStyles BorderStyle
-        {
-            get => border;
-            set { border = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
-        }
+        BorderStyles border;
+        public new BorderStyles BorderStyle { get => border; set { border = value; base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; } }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -552,39 +504,27 @@ namespace DevExpress.XtraEditors
     /// <summary>A small modal message form (XtraForm), so tests find it in Application.OpenForms.</summary>
     public static class XtraMessageBox
     {
-        public static DialogResult Show(string text) => Show(text, "", MessageBoxButtons.OK, MessageBoxIcon.None);
-        public static DialogResult Show(string text, string caption) => Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.None);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => Show(text, caption, buttons, MessageBoxIcon.None);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => Show(text, caption, buttons, icon);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
             using (var f = new XtraForm { Text = caption ?? "", FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen,
                 MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(12) })
             {
                 var table = new TableLayoutPanel { AutoSize = true, ColumnCount = 2, Dock = DockStyle.Fill };
-                Icon ic = icon == MessageBoxIcon.Error ? SystemIcons.Error : icon == MessageBoxIcon.Warning ? SystemIcons.Warning
-                    : icon == MessageBoxIcon.Question ? SystemIcons.Question : icon == MessageBoxIcon.Information ? SystemIcons.Information : null;
-                if (ic != null) table.Controls.Add(new PictureBox { Image = ic.ToBitmap(), Size = new Size(36, 36), SizeMode = PictureBoxSizeMode.CenterImage }, 0, 0);
-                table.Controls.Add(new Label { Name = "lblMessage", Text = text ?? "", AutoSize = true, MaximumSize = new Size(600, 0), Padding = new Padding(4, 10, 4, 10) }, 1, 0);
+                Icon ic = icon == MessageBoxIcon.Error ? SystemIcons.Error : icon == MessageBoxIcon.Question ? SystemIcons.Question : SystemIcons.Information;
+                table.Controls.Add(new PictureBox { Image = ic.ToBitmap(), Size = new Size(36, 36), SizeMode = PictureBoxSizeMode.CenterImage }, 0, 0);
+                table.Controls.Add(new Label { Text = text ?? "", AutoSize = true, MaximumSize = new Size(600, 0), Padding = new Padding(4, 10, 4, 10) }, 1, 0);
                 var row = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Fill, WrapContents = false };
                 table.Controls.Add(row, 0, 1);
                 table.SetColumnSpan(row, 2);
-                var set = new List<(string, DialogResult)>();
-                switch (buttons)
-                {
-                    case MessageBoxButtons.OKCancel: set.Add(("确定", DialogResult.OK)); set.Add(("取消", DialogResult.Cancel)); break;
-                    case MessageBoxButtons.YesNo: set.Add(("是", DialogResult.Yes)); set.Add(("否", DialogResult.No)); break;
-                    case MessageBoxButtons.YesNoCancel: set.Add(("是", DialogResult.Yes)); set.Add(("否", DialogResult.No)); set.Add(("取消", DialogResult.Cancel)); break;
-                    case MessageBoxButtons.RetryCancel: set.Add(("重试", DialogResult.Retry)); set.Add(("取消", DialogResult.Cancel)); break;
-                    case MessageBoxButtons.AbortRetryIgnore: set.Add(("中止", DialogResult.Abort)); set.Add(("重试", DialogResult.Retry)); set.Add(("忽略", DialogResult.Ignore)); break;
-                    default: set.Add(("确定", DialogResult.OK)); break;
-                }
-                for (int i = set.Count - 1; i >= 0; i--)
+                var set = buttons == MessageBoxButtons.YesNo
+                    ? new[] { ("是", DialogResult.Yes), ("否", DialogResult.No) }
+                    : new[] { ("确定", DialogResult.OK) };
+                for (int i = set.Length - 1; i >= 0; i--)
                 {
                     var b = new Button { Text = set[i].Item1, DialogResult = set[i].Item2 };
                     row.Controls.Add(b);
                     if (i == 0) f.AcceptButton = b;
-                    if (set[i].Item2 == DialogResult.Cancel || set[i].Item2 == DialogResult.No || set.Count == 1) f.CancelButton = b;
+                    if (i == set.Length - 1) f.CancelButton = b;
                 }
                 f.Controls.Add(table);
                 return f.ShowDialog();

@@ -11,20 +11,16 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraLayout.Utils
 {
+    /// <summary>The designer's item spacing; the stand-in keeps controls where the designer put them, so it is not used.</summary>
     public struct Padding
     {
-        public Padding(int left, int right, int top, int bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
-        public Padding(int all) : this(all, all, all, all) { }
-        public int Left { get; set; }
-        public int Right { get; set; }
-        public int Top { get; set; }
-        public int Bottom { get; set; }
+        public Padding(int left, int right, int top, int bottom) { }
     }
 }
 
 namespace DevExpress.XtraLayout
 {
-    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
+    public enum SizeConstraintsType { Custom }
 
     public class ImageOptionsHolder { public Image Image { get; set; } }
     public class OptionsToolTip
@@ -47,7 +43,7 @@ namespace DevExpress.XtraLayout
         public DevExpress.XtraLayout.Utils.Padding Spacing { get; set; }
         public DevExpress.XtraLayout.Utils.Padding Padding { get; set; }
         public string CustomizationFormText { get; set; }
-        public LayoutControlGroup Parent { get; internal set; }
+        internal LayoutControlGroup Parent { get; set; }
         internal LayoutControl Owner => Parent?.Owner ?? (this as LayoutControlGroup)?.owner;
         public void BeginInit() { }
         public void EndInit() { }
@@ -61,12 +57,6 @@ namespace DevExpress.XtraLayout
         public bool GroupBordersVisible { get; set; } = true;
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public ImageOptionsHolder CaptionImageOptions { get; } = new ImageOptionsHolder();
-        public LayoutControlItem AddItem(string text, Control control)
-        {
-            var i = new LayoutControlItem { Text = text, Control = control };
-            Items.Add(i);
-            return i;
-        }
         internal IEnumerable<LayoutControlItem> AllItems() =>
             Items.SelectMany(i => i is LayoutControlGroup g ? g.AllItems() : new[] { i as LayoutControlItem }).Where(i => i != null);
         internal IEnumerable<LayoutControlGroup> AllGroups() =>
@@ -76,8 +66,11 @@ namespace DevExpress.XtraLayout
         {
             readonly LayoutControlGroup g;
             internal GroupItems(LayoutControlGroup g) { this.g = g; }
-            public new void Add(BaseLayoutItem i) { i.Parent = g; base.Add(i); g.Owner?.Refresh(); }
-            public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Add(i); }
+            public void AddRange(BaseLayoutItem[] items)
+            {
+                foreach (var i in items) { i.Parent = g; Add(i); }
+                g.Owner?.Refresh();
+            }
         }
     }
 
@@ -102,14 +95,16 @@ namespace DevExpress.XtraLayout
     {
         LayoutControlGroup root;
         bool initializing, built;
+        float scaleX = 1;
         readonly ToolTip tips = new ToolTip();
-        public LayoutControl() { }
         public LayoutControlGroup Root { get => root; set { root = value; if (root != null) root.owner = this; } }
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
         public bool AllowCustomizationMenu { get; set; } = true;
         public void BeginInit() => initializing = true;
         public void EndInit() { initializing = false; built = true; Refresh(); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); if (!built) { built = true; Refresh(); } }
+        // The form's auto-scaling moves the controls; the designer's caption widths (TextSize) must follow.
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified) { base.ScaleControl(factor, specified); scaleX *= factor.Width; }
 
         /// <summary>Shows (or updates) the caption label of every item.</summary>
         public override void Refresh()
@@ -137,7 +132,7 @@ namespace DevExpress.XtraLayout
                 l.Image = item.ImageOptions.Image;
                 l.ImageAlign = ContentAlignment.MiddleLeft;
                 l.Padding = new System.Windows.Forms.Padding(l.Image != null ? l.Image.Width + 2 : 0, 0, 0, 0);
-                int w = item.TextSize.Width > 0 ? item.TextSize.Width : TextRenderer.MeasureText(l.Text, l.Font).Width + 4;
+                int w = item.TextSize.Width > 0 ? (int)(item.TextSize.Width * scaleX) : TextRenderer.MeasureText(l.Text, l.Font).Width + 4;
                 if (l.Image != null) w = Math.Max(w, l.Image.Width + TextRenderer.MeasureText(l.Text, l.Font).Width + 6);
                 l.Bounds = new Rectangle(c.Left - w - 5, c.Top, w, c.Height);
                 l.Visible = c.Visible || !c.IsHandleCreated;

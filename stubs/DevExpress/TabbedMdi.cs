@@ -11,11 +11,7 @@ using DevExpress.XtraTab;
 
 namespace DevExpress.XtraTab
 {
-    public enum ClosePageButtonShowMode
-    {
-        Default, InActiveTabPageHeader, InAllTabPageHeaders, InTabControlHeader,
-        InAllTabPagesAndTabControlHeader, InActiveTabPageAndTabControlHeader, InActiveTabPageHeaderAndOnMouseHover
-    }
+    public enum ClosePageButtonShowMode { InActiveTabPageAndTabControlHeader }
 }
 
 namespace DevExpress.XtraTabbedMdi
@@ -28,10 +24,10 @@ namespace DevExpress.XtraTabbedMdi
         internal XtraMdiTabPage(XtraTabbedMdiManager m, Form child)
         {
             owner = m; MdiChild = child;
-            Tab = new TabPage(child.Text) { Tag = this };
+            Tab = new TabPage(child.Text);
             child.TextChanged += (s, e) => { Tab.Text = child.Text; owner.Strip.Invalidate(); };
         }
-        public Form MdiChild { get; }
+        internal Form MdiChild { get; }
         public string Text { get => MdiChild.Text; set => MdiChild.Text = value; }
         public int ImageIndex { get => Tab.ImageIndex; set { Tab.ImageIndex = value; owner.Strip.Invalidate(); } }
         public DefaultBoolean ShowCloseButton { get => close; set { close = value; owner.Strip.Invalidate(); } }
@@ -44,39 +40,28 @@ namespace DevExpress.XtraTabbedMdi
         readonly List<XtraMdiTabPage> pages = new List<XtraMdiTabPage>();
         Form parent;
         MdiClient client;
-        object images;
+        ImageCollection images;
         bool switching;
 
-        public XtraTabbedMdiManager()
+        public XtraTabbedMdiManager(IContainer container)
         {
             Strip.DrawItem += DrawTab;
             Strip.SelectedIndexChanged += (s, e) => { if (!switching) Activate(SelectedPage); };
             Strip.MouseDown += (s, e) =>
             {
                 for (int i = 0; i < Strip.TabCount; i++)
-                {
-                    if (!Strip.GetTabRect(i).Contains(e.Location)) continue;
-                    var p = pages[i];
-                    if (e.Button == MouseButtons.Left && p.Closable && CloseRect(Strip.GetTabRect(i)).Contains(e.Location)) p.MdiChild.Close();
-                    else if (e.Button == MouseButtons.Right) ShowMenu(p, e.Location);
-                    return;
-                }
+                    if (e.Button == MouseButtons.Left && pages[i].Closable && CloseRect(Strip.GetTabRect(i)).Contains(e.Location)) { pages[i].MdiChild.Close(); return; }
             };
+            container.Add(this);
         }
-        public XtraTabbedMdiManager(IContainer container) : this() { container?.Add(this); }
         public void BeginInit() { }
         public void EndInit() { }
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
-        /// <summary>An ImageCollection (or ImageList) whose images the tabs show by ImageIndex.</summary>
-        public object Images
+        /// <summary>The images the tabs show by ImageIndex.</summary>
+        public ImageCollection Images
         {
             get => images;
-            set
-            {
-                images = value;
-                Strip.ImageList = value as ImageList ?? (value as ImageCollection)?.Images.ToWinForms();
-                Strip.Invalidate();
-            }
+            set { images = value; Strip.ImageList = value?.Images.ToWinForms(); Strip.Invalidate(); }
         }
         public IList<XtraMdiTabPage> Pages => pages.AsReadOnly();
         public XtraMdiTabPage SelectedPage
@@ -84,7 +69,6 @@ namespace DevExpress.XtraTabbedMdi
             get { int i = Strip.SelectedIndex; return i >= 0 && i < pages.Count ? pages[i] : null; }
             set { if (value != null) Activate(value); }
         }
-        public event EventHandler SelectedPageChanged;
 
         public Form MdiParent
         {
@@ -114,7 +98,6 @@ namespace DevExpress.XtraTabbedMdi
             f.FormBorderStyle = FormBorderStyle.None;
             f.Dock = DockStyle.Fill;
             f.FormClosed += (s, e) => RemovePage(f);
-            f.Shown += (s, e) => Activate(page);
             f.VisibleChanged += (s, e) => { if (f.Visible) Activate(page); };
         }
         void RemovePage(Form f)
@@ -134,7 +117,6 @@ namespace DevExpress.XtraTabbedMdi
             switching = true;
             Strip.SelectedIndex = i;
             switching = false;
-            SelectedPageChanged?.Invoke(this, EventArgs.Empty);
         }
         /// <summary>Shows that page's child on top and selects its tab.</summary>
         void Activate(XtraMdiTabPage p)
@@ -173,15 +155,6 @@ namespace DevExpress.XtraTabbedMdi
                     e.Graphics.DrawLine(pen, c.Right - 2, c.Top + 2, c.Left + 2, c.Bottom - 2);
                 }
             }
-        }
-
-        void ShowMenu(XtraMdiTabPage p, Point at)
-        {
-            var m = new ContextMenuStrip();
-            var close = new ToolStripMenuItem("关闭") { Enabled = p.Closable };
-            close.Click += (s, e) => p.MdiChild.Close();
-            m.Items.Add(close);
-            m.Show(Strip, at);
         }
     }
 }

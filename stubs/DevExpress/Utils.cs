@@ -11,10 +11,10 @@ using System.Windows.Forms;
 namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
-    public enum FormatType { None, Numeric, DateTime, Custom }
-    public enum HorzAlignment { Default, Near, Center, Far }
-    public enum WordWrap { Default, Wrap, NoWrap }
-    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
+    public enum FormatType { Custom }
+    public enum HorzAlignment { Default, Far }
+    public enum WordWrap { NoWrap }
+    public enum ToolTipIconType { Hand }
 
     public class FormatInfo
     {
@@ -44,7 +44,7 @@ namespace DevExpress.Utils
     {
         Font font; Color fore, back;
         public AppearanceObject() { TextOptions = new TextOptions(this); }
-        public event EventHandler Changed;
+        internal event EventHandler Changed;
         internal void Raise() => Changed?.Invoke(this, EventArgs.Empty);
         public Font Font { get => font; set { font = value; Raise(); } }
         public Color ForeColor { get => fore; set { fore = value; Raise(); } }
@@ -53,15 +53,12 @@ namespace DevExpress.Utils
         public TextOptions TextOptions { get; }
 
         /// <summary>Puts the set font and colours on a control.</summary>
-        public void ApplyTo(Control c)
+        internal void ApplyTo(Control c)
         {
-            if (c == null) return;
             if (font != null) c.Font = font;
             if (!fore.IsEmpty) c.ForeColor = fore;
             if (!back.IsEmpty) c.BackColor = back;
-            if (c is TextBox t && TextOptions.HAlignment != HorzAlignment.Default)
-                t.TextAlign = TextOptions.HAlignment == HorzAlignment.Far ? HorizontalAlignment.Right
-                    : TextOptions.HAlignment == HorzAlignment.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left;
+            if (c is TextBox t && TextOptions.HAlignment == HorzAlignment.Far) t.TextAlign = HorizontalAlignment.Right;
         }
     }
 
@@ -84,11 +81,10 @@ namespace DevExpress.Utils
 
     public class ImageCollectionStreamer { }
 
-    /// <summary>A list of images; SetKeyName past the end adds blank placeholders.</summary>
+    /// <summary>A list of images; SetKeyName past the end adds blank placeholders (the key names are not kept).</summary>
     public class ImageCollection : Component, ISupportInitialize
     {
-        public ImageCollection() { Images = new ImageList(this); }
-        public ImageCollection(IContainer container) : this() { container?.Add(this); }
+        public ImageCollection(IContainer container) { Images = new ImageList(this); container.Add(this); }
         public Size ImageSize { get; set; } = new Size(16, 16);
         public ImageCollectionStreamer ImageStream { get; set; }
         public ImageList Images { get; }
@@ -98,13 +94,10 @@ namespace DevExpress.Utils
         public class ImageList : List<Image>
         {
             readonly ImageCollection owner;
-            readonly List<string> keys = new List<string>();
             internal ImageList(ImageCollection o) { owner = o; }
             public void SetKeyName(int index, string name)
             {
                 while (Count <= index) Add(new Bitmap(owner.ImageSize.Width, owner.ImageSize.Height));
-                while (keys.Count <= index) keys.Add("");
-                keys[index] = name;
             }
             internal System.Windows.Forms.ImageList ToWinForms()
             {
@@ -131,9 +124,7 @@ namespace DevExpress.LookAndFeel
             { "Seven Classic", Color.FromArgb(214, 219, 233) },
         };
         string name = "DevExpress Style";
-        public event EventHandler StyleChanged;
-        public string SkinName { get => name; set { name = value ?? ""; Apply(); StyleChanged?.Invoke(this, EventArgs.Empty); } }
-        public void SetSkinStyle(string skinName) => SkinName = skinName;
+        public string SkinName { get => name; set { name = value ?? ""; Apply(); } }
 
         void Apply()
         {
@@ -144,4 +135,4 @@ namespace DevExpress.LookAndFeel
 }
 
 namespace DevExpress.Data.Filtering { public class CriteriaOperator { } }
-namespace DevExpress.XtraEditors.Mask { public enum MaskType { None, Numeric, DateTime, RegEx, Simple } }
+namespace DevExpress.XtraEditors.Mask { public enum MaskType { None } }

@@ -1,5 +1,5 @@
-// Stand-in for the FastReport report engine, which no package registry here serves. It is not a
-// renderer: a template is an XML file of TextObject elements (Name, Left, Top, Width, Height in
+// Stand-in for the FastReport report engine, which no package registry here serves. A plain
+// renderer: a template is an XML file of TextObject elements (Left, Top, Width, Height in
 // pixels, Text, Font, HorzAlign, Border.Lines) on a ReportPage (PaperWidth, PaperHeight in mm).
 // A text holds [Name] (a parameter) or [Table.Column] (first row of a registered table).
 // Prepare() fills the texts, Show() opens a preview window of the filled page, and Print() stands
@@ -22,7 +22,6 @@ namespace FastReport
     /// <summary>一个文本对象：位置、大小、模板文字和填好的文字</summary>
     public class TextObject
     {
-        public string Name;
         public RectangleF Bounds;
         public string Text;
         public string Value;
@@ -38,25 +37,22 @@ namespace FastReport
         /// <summary>“打印”输出的目录</summary>
         public static string PrintFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printed");
 
-        public string FileName { get; private set; }
-        public SizeF PageSize = new SizeF(794, 1123);
         public List<TextObject> Objects = new List<TextObject>();
-        private readonly Dictionary<string, DataTable> data = new Dictionary<string, DataTable>(StringComparer.OrdinalIgnoreCase);
-        private readonly Dictionary<string, object> parameters = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+        private string fileName;
+        private SizeF pageSize;
+        private readonly Dictionary<string, DataTable> data = new Dictionary<string, DataTable>();
+        private readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
 
         public void Load(string file)
         {
-            FileName = file;
+            fileName = file;
             XDocument doc = XDocument.Load(file);
-            XElement page = doc.Descendants("ReportPage").FirstOrDefault();
-            if (page != null)
-                PageSize = new SizeF(Number(page, "PaperWidth", 210) * 3.78f, Number(page, "PaperHeight", 297) * 3.78f);
-            Objects.Clear();
+            XElement page = doc.Descendants("ReportPage").First();
+            pageSize = new SizeF(Number(page, "PaperWidth", 210) * 3.78f, Number(page, "PaperHeight", 297) * 3.78f);
             foreach (XElement x in doc.Descendants("TextObject"))
             {
                 TextObject o = new TextObject
                 {
-                    Name = (string)x.Attribute("Name"),
                     Bounds = new RectangleF(Number(x, "Left", 0), Number(x, "Top", 0), Number(x, "Width", 100), Number(x, "Height", 20)),
                     Text = (string)x.Attribute("Text") ?? "",
                     Border = ((string)x.Attribute("Border.Lines") ?? "None") != "None",
@@ -87,11 +83,10 @@ namespace FastReport
             parameters[name] = value;
         }
 
-        public bool Prepare()
+        public void Prepare()
         {
             foreach (TextObject o in Objects)
                 o.Value = Regex.Replace(o.Text, @"\[([^\[\]]+)\]", m => Lookup(m.Groups[1].Value) ?? m.Value);
-            return true;
         }
 
         private string Lookup(string expr)
@@ -107,9 +102,9 @@ namespace FastReport
         }
 
         /// <summary>把填好的页面画成图片</summary>
-        public Bitmap Render()
+        internal Bitmap Render()
         {
-            Bitmap bmp = new Bitmap((int)PageSize.Width, (int)PageSize.Height);
+            Bitmap bmp = new Bitmap((int)pageSize.Width, (int)pageSize.Height);
             using (Graphics g = Graphics.FromImage(bmp))
             {
                 g.Clear(Color.White);
@@ -120,7 +115,7 @@ namespace FastReport
                         g.DrawRectangle(Pens.Black, o.Bounds.X, o.Bounds.Y, o.Bounds.Width, o.Bounds.Height);
                     using (Font font = new Font(o.FontName, o.FontSize, o.Bold ? FontStyle.Bold : FontStyle.Regular))
                     using (StringFormat sf = new StringFormat { Alignment = o.Align, LineAlignment = StringAlignment.Center })
-                        g.DrawString(o.Value ?? o.Text, font, Brushes.Black, RectangleF.Inflate(o.Bounds, -4, 0), sf);
+                        g.DrawString(o.Value, font, Brushes.Black, RectangleF.Inflate(o.Bounds, -4, 0), sf);
                 }
             }
             return bmp;
@@ -136,10 +131,10 @@ namespace FastReport
         public void Print()
         {
             Directory.CreateDirectory(PrintFolder);
-            string file = Path.Combine(PrintFolder, Path.GetFileNameWithoutExtension(FileName) + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff"));
+            string file = Path.Combine(PrintFolder, Path.GetFileNameWithoutExtension(fileName) + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff"));
             using (Bitmap bmp = Render())
                 bmp.Save(file + ".png", ImageFormat.Png);
-            File.WriteAllLines(file + ".txt", Objects.Select(o => o.Value ?? o.Text));
+            File.WriteAllLines(file + ".txt", Objects.Select(o => o.Value));
         }
 
         public void Dispose()

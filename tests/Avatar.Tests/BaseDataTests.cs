@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -83,7 +82,8 @@ namespace Avatar.Tests
         public void RoomImport_AddsNewRooms_CountsExisting_ReportsMalformedLines()
         {
             TestEnv.Fresh();
-            DBHelper.Insert(new StringBuilder("insert into tb_Room (RoomNo, Unit, Price, Deposit) values ('101', '', 1000, 0)"));
+            Sql("insert into tb_Room (RoomNo, Unit, Price, Deposit) values ('101', '', 1000, 0)");
+            FrmEdit editor = Open<FrmEdit>();
             string file = Path.Combine(TestEnv.Dir, "rooms.csv");
             File.WriteAllLines(file, new[] { "房间号码,单位,单价,押金", "101,A栋,1200,500", "102,A栋,1300,500", "103,A栋,一千,500", "104,A栋,1300", "105,B栋,800.5,0" });
             FrmRoomImport f = Open<FrmRoomImport>();
@@ -94,6 +94,7 @@ namespace Avatar.Tests
             Assert.Contains("第4行：103,A栋,一千,500", msg);
             Assert.Contains("第5行：104,A栋,1300", msg);
             Assert.Equal("101 1000;102 1300;105 800.5", string.Join(";", Query("select RoomNo, Price from tb_Room order by RoomNo").Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]))));
+            Assert.Equal(3, ((DataTable)Find<GridLookUpEdit>(editor, "cbbRoomNo").Properties.DataSource).Rows.Count);
         }
 
         [Fact]
@@ -108,9 +109,10 @@ namespace Avatar.Tests
                 AddRow(f, "Content", f.Text + "新项");
                 Assert.Contains("保存成功", Click(f, "btnSave"));
             }
+            Assert.Contains("单据状态新项", editor.cbbStatus.Properties.Items.Cast<object>().Select(i => i.ToString()));
+            editor = Open<FrmEdit>();
             Assert.Contains("收款方式新项", Find<CheckedComboBoxEdit>(editor, "cbbPaytype").Properties.Items.Select(i => i.ToString()));
             Assert.Contains("备注新项", Find<ComboBoxEdit>(editor, "cbbMainRemark").Properties.Items.Cast<object>().Select(i => i.ToString()));
-            Assert.Contains("单据状态新项", editor.cbbStatus.Properties.Items.Cast<object>().Select(i => i.ToString()));
         }
 
         [Fact]
@@ -120,7 +122,7 @@ namespace Avatar.Tests
             FrmCompany f = Open<FrmCompany>();
             Find<TextEdit>(f, "txtTitle").Text = "某某物业管理有限公司";
             Assert.Contains("保存成功", Click(f, "btnSave"));
-            DBHelper.Insert(new StringBuilder("insert into tb_ReceiptMain (Id, ReceiptNo, RoomNo) values (1, '000001', '101')"));
+            Sql("insert into tb_ReceiptMain (Id, ReceiptNo, RoomNo) values (1, '000001', '101')");
             ReceiptMain.Id = "1";
             FastReport.Report.PrintFolder = Path.Combine(TestEnv.Dir, "printed");
             ReportHelper.PrintReport();

@@ -1,9 +1,7 @@
 using System;
 using System.Data;
-using System.Data.SQLite;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Xunit;
@@ -159,8 +157,8 @@ namespace Avatar.Tests
         [Fact]
         public void MoneyToCHS_CapitalNumerals()
         {
-            Assert.Equal(new[] { "零元整", "壹仟柒佰元整", "壹拾万零伍佰元整", "壹亿零壹万元壹角", "贰仟亿零叁元整", "壹佰元零伍分", "伍角", "负叁拾伍元贰角" },
-                new[] { 0m, 1700m, 100500m, 100010000.1m, 200000000003m, 100.05m, 0.5m, -35.2m }.Select(RMBHelper.MoneyToCHS));
+            Assert.Equal(new[] { "零元整", "壹仟柒佰元整", "壹拾万零伍佰元整", "壹亿零壹万元壹角", "贰仟亿零叁元整", "壹万亿零伍万元整", "壹佰元零伍分", "伍角", "负叁拾伍元贰角" },
+                new[] { 0m, 1700m, 100500m, 100010000.1m, 200000000003m, 1000000050000m, 100.05m, 0.5m, -35.2m }.Select(RMBHelper.MoneyToCHS));
         }
 
         [Fact]
@@ -198,6 +196,8 @@ namespace Avatar.Tests
             TextEdit fee = Find<TextEdit>(frm, "txtHouseFee"), deposit = Find<TextEdit>(frm, "txtDeposit");
             fee.Text = "12.5";
             Assert.Equal(new[] { false, false, true, true, true }, new[] { '3', '\b', '.', 'x', '-' }.Select(k => Refused(fee, 0, k)));
+            deposit.Text = "";
+            Assert.False(Refused(deposit, 0, '-'));
             deposit.Text = "500";
             Assert.Equal(new[] { false, true }, new[] { 0, 1 }.Select(at => Refused(deposit, at, '-')));
             deposit.Text = "-500";

@@ -1,18 +1,19 @@
 using System.Windows.Forms;
 using Xunit;
+using static Avatar.Tests.TestEnv;
 
 namespace Avatar.Tests
 {
     public class LoginTests
     {
-        private static DialogResult Login(string username, string password, ModalCloser m)
+        internal static DialogResult Login(string username, string password)
         {
             using (FrmLogin frm = new FrmLogin())
             {
                 frm.Show();
-                frm.Controls.Find("txtUsername", true)[0].Text = username;
-                frm.Controls.Find("txtPassword", true)[0].Text = password;
-                ((Button)frm.Controls.Find("btnLogin", true)[0]).PerformClick();
+                Find<Control>(frm, "txtUsername").Text = username;
+                Find<Control>(frm, "txtPassword").Text = password;
+                Find<Button>(frm, "btnLogin").PerformClick();
                 return frm.DialogResult;
             }
         }
@@ -25,11 +26,11 @@ namespace Avatar.Tests
             CurrentUser.Power = null;
             using (ModalCloser m = new ModalCloser())
             {
-                Assert.NotEqual(DialogResult.OK, Login("admin", "wrong", m));
+                Assert.NotEqual(DialogResult.OK, Login("admin", "wrong"));
                 Assert.Contains("用户名或密码错误", m.All);
                 Assert.Null(CurrentUser.Username);
 
-                Assert.Equal(DialogResult.OK, Login("admin", "admin", m));
+                Assert.Equal(DialogResult.OK, Login("admin", "admin"));
                 Assert.Equal("admin", CurrentUser.Username);
                 Assert.Equal("管理员", CurrentUser.Power);
             }

@@ -10,14 +10,13 @@ namespace Avatar.Tests
     public class MainWindowTests
     {
         [Fact]
-        public void MainWindowShowsUserAndTabs_SwitchUserClosesWithCancelAfterBackup()
+        public void MainWindowShowsUserRegistrationAndTabs_SwitchUserClosesWithCancelAfterBackup()
         {
             TestEnv.Fresh();
             FrmMain main = TestEnv.OpenMain();
             Assert.Equal(new[] { "开单记录", "新开单据" }, main.MdiChildren.Select(f => f.Text).OrderBy(t => t == "新开单据").ToArray());
-            BarItem user = main.barManager1.Items.Cast<BarItem>().First(i => i.Name == "barStcUser");
-            BarItem power = main.barManager1.Items.Cast<BarItem>().First(i => i.Name == "barStcPower");
-            Assert.Equal("当前用户:admin 用户权限:管理员", user.Caption + " " + power.Caption);
+            string[] captions = new[] { "barStcUser", "barStcPower", "barStcRegister" }.Select(n => main.barManager1.Items.Cast<BarItem>().First(i => i.Name == n).Caption).ToArray();
+            Assert.Equal(new[] { "当前用户:admin", "用户权限:管理员", "注册状态:未注册" }, captions);
 
             Invoke(main, "barBtnSwitchUser_ItemClick");
             Assert.Equal(DialogResult.Cancel, main.DialogResult);

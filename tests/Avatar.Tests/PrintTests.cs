@@ -1,11 +1,8 @@
 using System;
 using System.Data;
-using System.Data.SQLite;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Text;
-using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -162,6 +159,8 @@ namespace Avatar.Tests
                 using (new ModalCloser()) Find<SimpleButton>(tpl, "btnDelete").PerformClick();
                 Assert.Equal(1, view.RowCount);
                 Assert.Equal("默认模板", menuText());
+                using (new ModalCloser()) tpl.AddTemplate(file);
+                Assert.Equal(2, view.RowCount);
                 ReceiptMain.Id = "1";
                 using (var m = new ModalCloser())
                 {

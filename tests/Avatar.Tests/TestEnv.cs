@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Avatar;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -73,9 +72,9 @@ namespace Avatar.Tests
         }
 
         /// <summary>处理消息直到 done 为真或超时（计时器、Load 等在这里运行）</summary>
-        public static void Pump(Func<bool> done = null, int ms = 300)
+        public static void Pump(Func<bool> done = null)
         {
-            DateTime end = DateTime.Now.AddMilliseconds(done == null ? ms : 10000);
+            DateTime end = DateTime.Now.AddMilliseconds(done == null ? 300 : 10000);
             while (DateTime.Now < end && (done == null || !done()))
             {
                 Application.DoEvents();
