@@ -342,11 +342,10 @@ namespace Avatar
                 else
                     ReceiptMain.Total = Convert.ToDecimal("0" + this.txtTotal.Text);
 
-                // With the rounding box checked, the total is rounded to whole units. Math.Round
-                // on a decimal rounds halves to the even neighbour, so 12.5 gives 12 and 13.5
-                // gives 14.
+                // With the rounding box checked, the total is rounded to whole units, halves up
+                // (away from zero), so 12.5 gives 13 and 13.5 gives 14.
                 if (this.chkSiSheWuRu.Checked)
-                    ReceiptMain.Total = Math.Round(ReceiptMain.Total, 0);
+                    ReceiptMain.Total = Math.Round(ReceiptMain.Total, 0, MidpointRounding.AwayFromZero);
 
                 // The text box is rewritten so it shows the same, possibly rounded, value that
                 // ReceiptMain.Total now holds.

@@ -84,10 +84,10 @@ namespace Avatar
 
         private void FrmEdit_Resize(object sender, EventArgs e)
         {
-            // The panel fills the client height less a 20 pixel margin and is centred in the form.
+            // The panel fills the client height less a 20 pixel margin and is centred in the client area.
             pnlContainer.Height = ClientSize.Height - 20;
-            pnlContainer.Left = (Width - pnlContainer.Width) / 2;
-            pnlContainer.Top = (Height - pnlContainer.Height) / 2;
+            pnlContainer.Left = (ClientSize.Width - pnlContainer.Width) / 2;
+            pnlContainer.Top = (ClientSize.Height - pnlContainer.Height) / 2;
         }
 
         private void itemRoomNo_Click(object sender, EventArgs e)

@@ -313,11 +313,10 @@ namespace Avatar
             ReceiptMain.Total = ReceiptMain.HouseFee + ReceiptMain.Deposit + ReceiptMain.CleanFee + ReceiptMain.ManageFee + ReceiptMain.NetFee + ReceiptMain.ParkingFee + ReceiptMain.HeatingFee
                 + ReceiptMain.ElecFee + ReceiptMain.WaterFee + ReceiptMain.HotWaterFee + ReceiptMain.ThreeElecFee;
 
-            // Math.Round on a decimal with no rounding mode rounds halves to even, so 1234.5
-            // becomes 1234 and 1235.5 becomes 1236. When chkSiSheWuRu is unchecked, the total
-            // keeps its decimals.
+            // chkSiSheWuRu rounds halves up (away from zero), so 1234.5 becomes 1235 and
+            // 1235.5 becomes 1236. When chkSiSheWuRu is unchecked, the total keeps its decimals.
             if (chkSiSheWuRu.Checked)
-                ReceiptMain.Total = Math.Round(ReceiptMain.Total, 0);
+                ReceiptMain.Total = Math.Round(ReceiptMain.Total, 0, MidpointRounding.AwayFromZero);
             txtTotal.Text = ReceiptMain.Total.ToString();
         }
 

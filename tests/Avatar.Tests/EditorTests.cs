@@ -90,6 +90,8 @@ namespace Avatar.Tests
             TestEnv.Fresh();
             FrmEdit frm = Open();
             Find<CheckEdit>(frm, "chkSiSheWuRu").Checked = true;
+            Type(frm, "txtHouseFee", "1000.5");
+            Assert.Equal("1001", Find<TextEdit>(frm, "txtTotal").Text);
             Type(frm, "txtHouseFee", "1000.4", "txtElecLast", "1250", "txtElecPrice", "0.6", "txtElecThis", "1300");
             Assert.Equal(new[] { "50", "30.0", "1030" }, Texts(frm, "txtElecUse", "txtElecFee", "txtTotal"));
             Find<CheckEdit>(frm, "chkSiSheWuRu").Checked = false;

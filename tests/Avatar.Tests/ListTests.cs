@@ -77,7 +77,7 @@ namespace Avatar.Tests
         public void EditFromList_ChangesTheReceiptAndReturnsTheEditorToNew()
         {
             TestEnv.Fresh();
-            AddReceipt(7, Today + " 08:00:00", "101", "张三", 500, 0);
+            AddReceipt(7, Today + " 08:00:00", "101", "张三", 500.5m, 0);
             TestEnv.OpenMain();
             FrmList list = FrmList.Instance;
             FrmEdit edit = FrmEdit.Instance;
@@ -89,7 +89,8 @@ namespace Avatar.Tests
             TestEnv.Pump();
             Assert.Equal("修改单据", edit.Text);
             Assert.Equal("7", edit.btnEdit.Tag);
-            Assert.Equal("500", Find<TextEdit>(edit, "txtHouseFee").Text);
+            Assert.Equal("500.5", Find<TextEdit>(edit, "txtHouseFee").Text);
+            Assert.Equal("501", Find<TextEdit>(edit, "txtTotal").Text);
 
             Find<TextEdit>(edit, "txtHouseFee").Text = "650";
             using (var m = new ModalCloser())
