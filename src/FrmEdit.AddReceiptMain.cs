@@ -1,10 +1,4 @@
-using System;
-using System.Linq;
-using System.Security.Cryptography;
 using System.Text;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 
 namespace Avatar
 {

@@ -1,10 +1,4 @@
-using DevExpress.XtraEditors;
-using FastReport;
 using System;
-using System.Data.SQLite;
-using System.Linq;
-using System.Management;
-using System.Windows.Forms;
 
 namespace Avatar
 {

@@ -1,9 +1,6 @@
 using DevExpress.XtraEditors;
 using System;
-using System.ComponentModel;
 using System.Data;
-using System.Data.SQLite;
-using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 

@@ -1,13 +1,6 @@
-using DevExpress.Data.Filtering;
-using DevExpress.XtraEditors.Mask;
 using System;
 using System.Data;
-using System.Drawing.Printing;
-using System.Linq;
 using System.Text;
-using System.Data.SQLite;
-using System.Management;
-using System.Windows.Forms;
 
 namespace Avatar
 {

@@ -1,10 +1,5 @@
 using System;
 using System.Text;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using FastReport;
-using DevExpress.XtraBars;
 
 
 namespace Avatar

@@ -6,11 +6,7 @@ using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraLayout;
 using DevExpress.XtraTab;
-using DevExpress.XtraTabbedMdi;
-using FastReport;
-using Microsoft.VisualBasic.Devices;
 
 namespace Avatar
 {

@@ -1,6 +1,5 @@
 // Stand-in for DevExpress, written for this project: XtraTabbedMdiManager. A tab strip docked
 // at the top of the MDI parent shows one tab per MDI child; the children fill the client area.
-using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
