@@ -246,7 +246,7 @@ namespace Avatar
         }
 
         //数据字典
-        private void barBtnTransplate_ItemClick(object sender, ItemClickEventArgs e)
+        private void barBtnTranslate_ItemClick(object sender, ItemClickEventArgs e)
         {
             FrmTranslate frm = new FrmTranslate();
             frm.MdiParent = this;
