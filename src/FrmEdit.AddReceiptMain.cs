@@ -4,7 +4,7 @@ namespace Avatar
 {
     public partial class FrmEdit : DevExpress.XtraEditors.XtraForm
     {
-        #region
+        #region AddReceiptMain() 新增单据的SQL
         /// <summary>
         /// Turns a value into text that can sit between single quotes in the insert below. Every
         /// quote is doubled, so O'Brien becomes O''Brien and the literal 'O''Brien' still ends at

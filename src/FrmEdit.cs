@@ -204,30 +204,30 @@ namespace Avatar
         public void InitRoomData()
         {
             // A new local builder on each call stops repeated calls from appending onto earlier
-            // SQL. It hides the field of the same name.
-            StringBuilder fSQL= new StringBuilder();
+            // SQL.
+            StringBuilder strSql = new StringBuilder();
             // DISTINCT removes only rows that match in every column. A room with two current
             // tenants still appears twice.
-            fSQL.Append(" select distinct           ");
-            fSQL.Append("        r.RoomNo,          ");
-            fSQL.Append("        r.Unit,            ");
-            fSQL.Append("        r.Price,           ");
-            fSQL.Append("        r.Deposit,         ");
-            fSQL.Append("        t.TenantName,      ");
-            fSQL.Append("        t.TenantIdcard,    ");
-            fSQL.Append("        t.TenantPhone,     ");
-            fSQL.Append("        t.CheckIn,         ");
-            fSQL.Append("        t.CheckOut         ");
-            fSQL.Append(" from   tb_Room r          ");
+            strSql.Append(" select distinct           ");
+            strSql.Append("        r.RoomNo,          ");
+            strSql.Append("        r.Unit,            ");
+            strSql.Append("        r.Price,           ");
+            strSql.Append("        r.Deposit,         ");
+            strSql.Append("        t.TenantName,      ");
+            strSql.Append("        t.TenantIdcard,    ");
+            strSql.Append("        t.TenantPhone,     ");
+            strSql.Append("        t.CheckIn,         ");
+            strSql.Append("        t.CheckOut         ");
+            strSql.Append(" from   tb_Room r          ");
             // The check-out condition sits in the ON clause, not in WHERE. A room whose tenants
             // have all checked out is still listed, with empty tenant columns, instead of being
             // dropped. An empty string and NULL both count as not yet checked out.
-            fSQL.Append(" left join tb_Tenant t     ");
-            fSQL.Append(" on r.RoomNo = t.RoomNo    ");
-            fSQL.Append(" and (t.CheckOut =''       ");
-            fSQL.Append(" or    t.CheckOut is null) ");
-            fSQL.Append(" order by r.RoomNo         ");
-            GLueHelper.Bind(cbbRoomNo,fSQL,"RoomNo",null);
+            strSql.Append(" left join tb_Tenant t     ");
+            strSql.Append(" on r.RoomNo = t.RoomNo    ");
+            strSql.Append(" and (t.CheckOut =''       ");
+            strSql.Append(" or    t.CheckOut is null) ");
+            strSql.Append(" order by r.RoomNo         ");
+            GLueHelper.Bind(cbbRoomNo,strSql,"RoomNo",null);
         }
         #endregion
         #region 计算收入总金额
